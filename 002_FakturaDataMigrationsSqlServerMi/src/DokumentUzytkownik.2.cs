@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace FakturaData.Migrations.SqlServer.Migrations
+{
+    public partial class DokumentUzytkownik : Migration
+    {
+    }
+}

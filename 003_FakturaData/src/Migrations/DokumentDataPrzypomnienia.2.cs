@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace FakturaData.Migrations
+{
+    /// <inheritdoc />
+    public partial class DokumentDataPrzypomnienia : Migration
+    {
+    }
+}

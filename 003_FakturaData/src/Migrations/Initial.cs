@@ -1,0 +1,13 @@
+using FakturaData;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace FakturaData.Migrations
+{
+    public partial class Initial : Migration
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace FakturaData.Migrations
+{
+    public partial class KotrahentWojewodztwo : Migration
+    {
+    }
+}

@@ -9,5 +9,24 @@ namespace FakturaData.Migrations.MySql.Migrations
     [Migration("20260809111448_CenaZakupuBrutto")]
     public partial class CenaZakupuBrutto : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<decimal>(
+                name: "CenaZakupuBrutto",
+                table: "Towars",
+                type: "decimal(18,4)",
+                precision: 18,
+                scale: 4,
+                nullable: true);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "CenaZakupuBrutto",
+                table: "Towars");
+        }
     }
 }

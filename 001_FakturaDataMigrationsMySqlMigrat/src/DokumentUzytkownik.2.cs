@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace FakturaData.Migrations.MySql.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260809112307_DokumentUzytkownik")]
     public partial class DokumentUzytkownik : Migration
     {
     }

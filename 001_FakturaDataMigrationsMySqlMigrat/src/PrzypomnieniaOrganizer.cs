@@ -14,5 +14,57 @@ namespace FakturaData.Migrations.MySql.Migrations
         public PrzypomnieniaOrganizer()
         {
         }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(
+                name: "RecurrenceInfo",
+                table: "Appointments",
+                type: "longtext",
+                nullable: true)
+                .Annotation("MySql:CharSet", "utf8mb4");
+
+            migrationBuilder.AddColumn<string>(
+                name: "ReminderInfo",
+                table: "Appointments",
+                type: "longtext",
+                nullable: true)
+                .Annotation("MySql:CharSet", "utf8mb4");
+
+            migrationBuilder.AddColumn<string>(
+                name: "RecurrenceInfo",
+                table: "AppointmentBases",
+                type: "longtext",
+                nullable: true)
+                .Annotation("MySql:CharSet", "utf8mb4");
+
+            migrationBuilder.AddColumn<string>(
+                name: "ReminderInfo",
+                table: "AppointmentBases",
+                type: "longtext",
+                nullable: true)
+                .Annotation("MySql:CharSet", "utf8mb4");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "RecurrenceInfo",
+                table: "Appointments");
+
+            migrationBuilder.DropColumn(
+                name: "ReminderInfo",
+                table: "Appointments");
+
+            migrationBuilder.DropColumn(
+                name: "RecurrenceInfo",
+                table: "AppointmentBases");
+
+            migrationBuilder.DropColumn(
+                name: "ReminderInfo",
+                table: "AppointmentBases");
+        }
     }
 }

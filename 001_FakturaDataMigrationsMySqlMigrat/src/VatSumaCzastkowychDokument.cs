@@ -6,8 +6,6 @@ using FakturaData;
 namespace FakturaData.Migrations.MySql.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260806080839_VatSumaCzastkowychDokument")]
     public partial class VatSumaCzastkowychDokument : Migration
     {
         

@@ -13,34 +13,21 @@ namespace FakturaData.Migrations.SqlServer.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Both columns are nullable, so existing rows get NULL and no default is needed; code
-            // reading them must handle a missing price. SQL Server "numeric" without precision or
-            // scale stores no fractional digits.
             migrationBuilder.AddColumn<decimal>(
-                name: "CenaModyKSOMNetto",
-                table: "OfferitemOptionQuantities",
-                type: "numeric",
-                nullable: true);
-
-            migrationBuilder.AddColumn<decimal>(
-                name: "CenaZakupuBruttoKSOM",
-                table: "OfferitemOptionQuantities",
-                type: "numeric",
+                name: "CenaZakupuBrutto",
+                table: "Towars",
+                type: "decimal(18,4)",
+                precision: 18,
+                scale: 4,
                 nullable: true);
         }
 
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
-            // Dropping the columns discards any prices stored in them; rollback cannot restore
-            // that data.
             migrationBuilder.DropColumn(
-                name: "CenaModyKSOMNetto",
-                table: "OfferitemOptionQuantities");
-
-            migrationBuilder.DropColumn(
-                name: "CenaZakupuBruttoKSOM",
-                table: "OfferitemOptionQuantities");
+                name: "CenaZakupuBrutto",
+                table: "Towars");
         }
     }
 }

@@ -9,8 +9,6 @@ using FakturaData;
 
 namespace FakturaData.Migrations.SqlServer.Migrations
 {
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260809133532_DokumentDataPrzypomnienia")]
     /// <inheritdoc />
     public partial class DokumentDataPrzypomnienia : Migration
     {

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace FakturaData.Migrations.SqlServer.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260809035059_DomyslnaJmIFormaPlatnosci")]
     public partial class DomyslnaJmIFormaPlatnosci : Migration
     {
     }

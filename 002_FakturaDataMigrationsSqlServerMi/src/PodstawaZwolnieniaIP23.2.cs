@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace FakturaData.Migrations.SqlServer.Migrations
 {
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260727061626_PodstawaZwolnieniaIP23")]
     public partial class PodstawaZwolnieniaIP23 : Migration
     {
     }

@@ -9,5 +9,52 @@ namespace FakturaData.Migrations.SqlServer.Migrations;
 // ReSharper disable InconsistentNaming
 public partial class PrzypomnieniaOrganizer : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<string>(
+            name: "RecurrenceInfo",
+            table: "Appointments",
+            type: "nvarchar(max)",
+            nullable: true);
+
+        migrationBuilder.AddColumn<string>(
+            name: "ReminderInfo",
+            table: "Appointments",
+            type: "nvarchar(max)",
+            nullable: true);
+
+        migrationBuilder.AddColumn<string>(
+            name: "RecurrenceInfo",
+            table: "AppointmentBases",
+            type: "nvarchar(max)",
+            nullable: true);
+
+        migrationBuilder.AddColumn<string>(
+            name: "ReminderInfo",
+            table: "AppointmentBases",
+            type: "nvarchar(max)",
+            nullable: true);
+    }
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropColumn(
+            name: "RecurrenceInfo",
+            table: "Appointments");
+
+        migrationBuilder.DropColumn(
+            name: "ReminderInfo",
+            table: "Appointments");
+
+        migrationBuilder.DropColumn(
+            name: "RecurrenceInfo",
+            table: "AppointmentBases");
+
+        migrationBuilder.DropColumn(
+            name: "ReminderInfo",
+            table: "AppointmentBases");
+    }
 }
 // ReSharper restore InconsistentNaming

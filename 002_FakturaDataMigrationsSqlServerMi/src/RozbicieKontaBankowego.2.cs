@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace FakturaData.Migrations.SqlServer.Migrations
 {
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260809030856_RozbicieKontaBankowego")]
     public partial class RozbicieKontaBankowego : Migration
     {
     }

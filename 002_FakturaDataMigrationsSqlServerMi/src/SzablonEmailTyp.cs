@@ -18,5 +18,24 @@ namespace FakturaData.Migrations.SqlServer.Migrations
         public SzablonEmailTyp()
         {
         }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<int>(
+                name: "Typ",
+                table: "SzablonEmails",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "Typ",
+                table: "SzablonEmails");
+        }
     }
 }

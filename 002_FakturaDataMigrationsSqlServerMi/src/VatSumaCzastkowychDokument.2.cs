@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace FakturaData.Migrations.SqlServer.Migrations
 {
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260806080835_VatSumaCzastkowychDokument")]
     public partial class VatSumaCzastkowychDokument : Migration
     {
     }

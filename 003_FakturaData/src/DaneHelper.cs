@@ -16,6 +16,7 @@ namespace FakturaData
             // Rejestracja providera dla kodowan dawnych arkuszy (Windows-1250 etc.)
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 
+            ExcelFileName = ExcelFileName.Replace('\\', Path.DirectorySeparatorChar);
             // Wzgledna sciezka jest rozstrzygana wzgledem katalogu aplikacji.
             if (!Path.IsPathRooted(ExcelFileName))
             {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Microsoft.EntityFrameworkCore;
-using FakturaData.Models;
-using FakturaData.Services;
 
 namespace FakturaData
 {
@@ -623,7 +621,7 @@ namespace FakturaData
                 if (prof == null && u.ProfilID != null) prof = Set<Profil>().Find(u.ProfilID);
                 // A missing profile, or one without the admin flag, maps to the ordinary user
                 // type.
-                TypUzytkownikaEnum docelowy = prof?.CzyAdministrator == true ? TypUzytkownikaEnum.Administrator : TypUzytkownikaEnum.Uzytkownik;
+                TypUzytkownikaEnum docelowy = prof?.CzyAdministrator == true ? TypUzytkownikaEnum.Administrator : TypUzytkownikaEnum.Ograniczone;
                 var typ = TypyUzytkownikow.FirstOrDefault(t => t.TypUzytkownikaEnum == docelowy);
                 // przy zmianie profilu/flagi Typ idzie za nim.
                 if (typ != null && u.TypUzytkownikaID != typ.TypUzytkownikaID)

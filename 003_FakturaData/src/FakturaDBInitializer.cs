@@ -67,6 +67,7 @@ namespace FakturaData
                 filename = @"Wezwania\wezwanieOstateczne.rtf";
             }
 
+            filename = filename.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             if (System.IO.File.Exists(filename))
             {
                 // The text is read as UTF-8 and stored as-is.
@@ -770,6 +771,7 @@ namespace FakturaData
             UzuzpelnijRodzajeTransportu(context);
             UzuzpelnijRodzajeTransakcji(context);
             UzupełnijTlumaczenia(context);
+            UzupełnijKodyPocztowe(context);
 
             // Permission profiles are created after all lists exist.
             FakturaDBContext.EnsureProfileUprawnien(context);

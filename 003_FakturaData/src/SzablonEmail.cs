@@ -20,9 +20,9 @@ public class SzablonEmail : IDataErrorInfo
             switch (Typ)
             {
                 case SzablonEmailTyp.Wezwania:
-                case SzablonEmailTyp.WezwanieZaplaty:
-                case SzablonEmailTyp.WezwanieZaplatyPoTerminie:
-                case SzablonEmailTyp.WezwanieZaplatyOstatnie:
+                case SzablonEmailTyp.WezwaniaPrzypomnienie:
+                case SzablonEmailTyp.WezwaniaWezwanie:
+                case SzablonEmailTyp.WezwaniaOstateczne:
                     return "Wezwania";
                 default:
                     return "Dokumenty";

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace FakturaData.Migrations
 {
-  [DbContext(typeof(FakturaDBContext))]
-  [Migration("20260809111440_CenaZakupuBrutto")]
   public partial class CenaZakupuBrutto : Migration
   {
   }

@@ -17,6 +17,2236 @@ namespace FakturaData.Migrations
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.CreateTable(
+                name: "AllegroUzytkowniks",
+                columns: table => new
+                {
+                    AllegroUzytkownikID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Klucz = table.Column<string>(type: "TEXT", nullable: true),
+                    Password = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_AllegroUzytkowniks", x => x.AllegroUzytkownikID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "AppointmentBases",
+                columns: table => new
+                {
+                    AppointmentBaseID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Type = table.Column<int>(type: "INTEGER", nullable: false),
+                    AppointmentId = table.Column<string>(type: "TEXT", nullable: true),
+                    Status = table.Column<int>(type: "INTEGER", nullable: false),
+                    Label = table.Column<int>(type: "INTEGER", nullable: false),
+                    Start = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    End = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    AllDay = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Subject = table.Column<string>(type: "TEXT", nullable: true),
+                    Description = table.Column<string>(type: "TEXT", nullable: true),
+                    Location = table.Column<string>(type: "TEXT", nullable: true),
+                    ResourceIDs = table.Column<string>(type: "TEXT", nullable: true),
+                    Notes = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_AppointmentBases", x => x.AppointmentBaseID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "CechaTowarus",
+                columns: table => new
+                {
+                    CechaTowaruID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_CechaTowarus", x => x.CechaTowaruID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "DodatkoweTeksty",
+                columns: table => new
+                {
+                    DodatkowyTekstID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Text = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DodatkoweTeksty", x => x.DodatkowyTekstID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "FunduszPromocjis",
+                columns: table => new
+                {
+                    FunduszPromocjiID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Wartosc = table.Column<double>(type: "REAL", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_FunduszPromocjis", x => x.FunduszPromocjiID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "GrupaTowarows",
+                columns: table => new
+                {
+                    GrupaTowarowID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_GrupaTowarows", x => x.GrupaTowarowID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "IdentyfikatorOkresus",
+                columns: table => new
+                {
+                    IdentyfikatorOkresuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Symbol = table.Column<string>(type: "TEXT", nullable: true),
+                    Numer = table.Column<string>(type: "TEXT", nullable: true),
+                    Opis = table.Column<string>(type: "TEXT", nullable: true),
+                    FullName = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_IdentyfikatorOkresus", x => x.IdentyfikatorOkresuID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Interwals",
+                columns: table => new
+                {
+                    InterwalID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    IloscDni = table.Column<int>(type: "INTEGER", nullable: false),
+                    TypInterwalu = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Interwals", x => x.InterwalID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "JednostkaMiaries",
+                columns: table => new
+                {
+                    JednostkaMiaryID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_JednostkaMiaries", x => x.JednostkaMiaryID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KategoriaDokumentows",
+                columns: table => new
+                {
+                    KategoriaDokumentowID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    KategorieDokumentowEnum = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KategoriaDokumentows", x => x.KategoriaDokumentowID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KodPocztowies",
+                columns: table => new
+                {
+                    KodPocztowyID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Kod = table.Column<string>(type: "TEXT", nullable: true),
+                    Miasto = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KodPocztowies", x => x.KodPocztowyID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KontoBankowes",
+                columns: table => new
+                {
+                    KontoBankoweId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    NazwaiNumerKonta = table.Column<string>(type: "TEXT", nullable: true),
+                    Domyslne = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KontoBankowes", x => x.KontoBankoweId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Kopertas",
+                columns: table => new
+                {
+                    KopertaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    KopertaTypEnum = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Kopertas", x => x.KopertaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KotrahentGrupas",
+                columns: table => new
+                {
+                    KotrahentGrupaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KotrahentGrupas", x => x.KotrahentGrupaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KPiRStatusMiesiacas",
+                columns: table => new
+                {
+                    KPiRStatusMiesiacaId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Miesiac = table.Column<int>(type: "INTEGER", nullable: false),
+                    Rok = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KPiRStatusMiesiacas", x => x.KPiRStatusMiesiacaId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KrajPrzeznaczenias",
+                columns: table => new
+                {
+                    KrajPrzeznaczeniaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    SymbolISO = table.Column<string>(type: "TEXT", nullable: true),
+                    AngielskaNazwa = table.Column<string>(type: "TEXT", nullable: true),
+                    CzyUE = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KrajPrzeznaczenias", x => x.KrajPrzeznaczeniaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Krajs",
+                columns: table => new
+                {
+                    KrajID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    SymbolISO = table.Column<string>(type: "TEXT", nullable: true),
+                    CzyUE = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Krajs", x => x.KrajID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KSeFInvoices",
+                columns: table => new
+                {
+                    KSeFInvoiceID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    KSeFNumber = table.Column<string>(type: "TEXT", maxLength: 250, nullable: true),
+                    KSeFStatus = table.Column<string>(type: "TEXT", maxLength: 50, nullable: true),
+                    KSeFReferenceNumber = table.Column<string>(type: "TEXT", maxLength: 250, nullable: true),
+                    KSeFSessionRef = table.Column<string>(type: "TEXT", maxLength: 250, nullable: true),
+                    InvoiceNumber = table.Column<string>(type: "TEXT", maxLength: 100, nullable: true),
+                    InvoiceType = table.Column<string>(type: "TEXT", maxLength: 20, nullable: true),
+                    InvoiceIdentifier = table.Column<string>(type: "TEXT", maxLength: 250, nullable: true),
+                    SellerNIP = table.Column<string>(type: "TEXT", maxLength: 20, nullable: true),
+                    BuyerNIP = table.Column<string>(type: "TEXT", maxLength: 20, nullable: true),
+                    AmountGross = table.Column<double>(type: "decimal", nullable: true),
+                    InvoiceHash = table.Column<string>(type: "TEXT", maxLength: 100, nullable: true),
+                    ErrorMessage = table.Column<string>(type: "TEXT", nullable: true),
+                    SentDate = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    InvoiceDate = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    AcquisitionDate = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    CreatedAt = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    UpdatedAt = table.Column<DateTime>(type: "TEXT", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KSeFInvoices", x => x.KSeFInvoiceID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "LocalizedStringsForPrintings",
+                columns: table => new
+                {
+                    LocalizedStringsForPrintingID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Identyfikator = table.Column<string>(type: "TEXT", nullable: true),
+                    TranslatedStringPLN = table.Column<string>(type: "TEXT", nullable: true),
+                    TranslatedStringENU = table.Column<string>(type: "TEXT", nullable: true),
+                    TranslatedStringDEU = table.Column<string>(type: "TEXT", nullable: true),
+                    TranslatedStringFRA = table.Column<string>(type: "TEXT", nullable: true),
+                    TranslatedStringCZH = table.Column<string>(type: "TEXT", nullable: true),
+                    TranslatedStringSE = table.Column<string>(type: "TEXT", nullable: true),
+                    TypTlumaczenia = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_LocalizedStringsForPrintings", x => x.LocalizedStringsForPrintingID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Logs",
+                columns: table => new
+                {
+                    LogID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    DataOperacji = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    TypZdarzeniaEnum = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Logs", x => x.LogID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Magazyns",
+                columns: table => new
+                {
+                    MagazynID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Magazyns", x => x.MagazynID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "NumerRokus",
+                columns: table => new
+                {
+                    NumerRokuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Symbol = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_NumerRokus", x => x.NumerRokuID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "OdbiorcaDokumentus",
+                columns: table => new
+                {
+                    OdbiorcaDokumentuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Nazwisko = table.Column<string>(type: "TEXT", nullable: true),
+                    isDomyslny = table.Column<bool>(type: "INTEGER", nullable: false),
+                    isOdbiorca = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Email = table.Column<string>(type: "TEXT", nullable: true),
+                    Pieczatka = table.Column<byte[]>(type: "BLOB", nullable: true),
+                    PieczatkaSkala = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_OdbiorcaDokumentus", x => x.OdbiorcaDokumentuID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "OpcjaSkladekZUS",
+                columns: table => new
+                {
+                    OpcjaSkladekZUSID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Rok = table.Column<string>(type: "TEXT", nullable: true),
+                    PodstawaSpoleczne = table.Column<double>(type: "decimal", nullable: false),
+                    PodstawaZdrowotne = table.Column<double>(type: "decimal", nullable: false),
+                    TerminDzien = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_OpcjaSkladekZUS", x => x.OpcjaSkladekZUSID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "PoziomCenowies",
+                columns: table => new
+                {
+                    PoziomCenowyID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_PoziomCenowies", x => x.PoziomCenowyID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Profils",
+                columns: table => new
+                {
+                    ProfilID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    CzyAdministrator = table.Column<bool>(type: "INTEGER", nullable: false),
+                    CzySystemowy = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Profils", x => x.ProfilID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "RodzajPodatnikas",
+                columns: table => new
+                {
+                    RodzajPodatnikaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    RodzajPodatnikaEnum = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_RodzajPodatnikas", x => x.RodzajPodatnikaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "RodzajPrzelewus",
+                columns: table => new
+                {
+                    RodzajPrzelewuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    RodzajPrzelewuEnum = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_RodzajPrzelewus", x => x.RodzajPrzelewuID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "RodzajStawkiVATs",
+                columns: table => new
+                {
+                    RodzajStawkiVATID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_RodzajStawkiVATs", x => x.RodzajStawkiVATID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "RodzajTransakcjis",
+                columns: table => new
+                {
+                    RodzajTransakcjiID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    KodTransakcji = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_RodzajTransakcjis", x => x.RodzajTransakcjiID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "RodzajTransportus",
+                columns: table => new
+                {
+                    RodzajTransportuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    KodTransportu = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_RodzajTransportus", x => x.RodzajTransportuID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "RozmiarCzcionkis",
+                columns: table => new
+                {
+                    RozmiarCzcionkiID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Rozmiar = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_RozmiarCzcionkis", x => x.RozmiarCzcionkiID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Samochods",
+                columns: table => new
+                {
+                    SamochodId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerRejestracyjny = table.Column<string>(type: "TEXT", nullable: true),
+                    DataRejestracji = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    MarkaiModel = table.Column<string>(type: "TEXT", nullable: true),
+                    VIN = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerSilnika = table.Column<string>(type: "TEXT", nullable: true),
+                    Firma = table.Column<string>(type: "TEXT", nullable: true),
+                    ImieINazwisko = table.Column<string>(type: "TEXT", nullable: true),
+                    Adres = table.Column<string>(type: "TEXT", nullable: true),
+                    Kod = table.Column<string>(type: "TEXT", nullable: true),
+                    Miejscowosc = table.Column<string>(type: "TEXT", nullable: true),
+                    Telefon = table.Column<string>(type: "TEXT", nullable: true),
+                    Email = table.Column<string>(type: "TEXT", nullable: true),
+                    TelKomorkowy = table.Column<string>(type: "TEXT", nullable: true),
+                    Fax = table.Column<string>(type: "TEXT", nullable: true),
+                    PojemnoscSilnika = table.Column<string>(type: "TEXT", nullable: true),
+                    isCiezarowy = table.Column<bool>(type: "INTEGER", nullable: false),
+                    StawkaKilometrowki = table.Column<double>(type: "decimal", nullable: false),
+                    IloscOsob = table.Column<int>(type: "INTEGER", nullable: false),
+                    Ladownosc = table.Column<int>(type: "INTEGER", nullable: false),
+                    BadanieTechniczne = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    Ubezpieczenie = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    isACOC = table.Column<bool>(type: "INTEGER", nullable: false),
+                    SumaPolisyAC = table.Column<double>(type: "decimal", nullable: false),
+                    StanLicznika = table.Column<int>(type: "INTEGER", nullable: false),
+                    StanData = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    PrzegladCoKM = table.Column<int>(type: "INTEGER", nullable: false),
+                    PrzegladCoMSC = table.Column<int>(type: "INTEGER", nullable: false),
+                    OstatniPrzeglad = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    NastepnyPrzegladDo = table.Column<DateTime>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Samochods", x => x.SamochodId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "SposobRozliczenias",
+                columns: table => new
+                {
+                    SposobRozliczeniaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_SposobRozliczenias", x => x.SposobRozliczeniaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "SymbolFormularzas",
+                columns: table => new
+                {
+                    SymbolFormularzaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Symbol = table.Column<string>(type: "TEXT", nullable: true),
+                    Opis = table.Column<string>(type: "TEXT", nullable: true),
+                    FullName = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_SymbolFormularzas", x => x.SymbolFormularzaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "SzablonEmails",
+                columns: table => new
+                {
+                    SzablonEmailId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Temat = table.Column<string>(type: "TEXT", nullable: true),
+                    Tresc = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_SzablonEmails", x => x.SzablonEmailId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypIdentyfikatoras",
+                columns: table => new
+                {
+                    TypIdentyfikatoraID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Symbol = table.Column<string>(type: "TEXT", nullable: true),
+                    Opis = table.Column<string>(type: "TEXT", nullable: true),
+                    FullName = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypIdentyfikatoras", x => x.TypIdentyfikatoraID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypNumeracjis",
+                columns: table => new
+                {
+                    TypNumeracjiID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Format = table.Column<string>(type: "TEXT", nullable: true),
+                    isShortYear = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypNumeracjis", x => x.TypNumeracjiID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypPrzelewus",
+                columns: table => new
+                {
+                    TypPrzelewuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypPrzelewus", x => x.TypPrzelewuID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypSpotkanias",
+                columns: table => new
+                {
+                    TypSpotkaniaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    TypSpotkaniaEnum = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypSpotkanias", x => x.TypSpotkaniaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypUzytkownikas",
+                columns: table => new
+                {
+                    TypUzytkownikaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    TypUzytkownikaEnum = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypUzytkownikas", x => x.TypUzytkownikaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypWezwanias",
+                columns: table => new
+                {
+                    TypWezwaniaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    TypWezwaniaEnum = table.Column<int>(type: "INTEGER", nullable: false),
+                    DomyslnyTekst = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypWezwanias", x => x.TypWezwaniaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypWplatyZUS",
+                columns: table => new
+                {
+                    TypWplatyZUSID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Symbol = table.Column<string>(type: "TEXT", nullable: true),
+                    FullName = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypWplatyZUS", x => x.TypWplatyZUSID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypZobowiazanias",
+                columns: table => new
+                {
+                    TypZobowiazaniaId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Wartosc = table.Column<double>(type: "REAL", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypZobowiazanias", x => x.TypZobowiazaniaId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypZUSPrzelews",
+                columns: table => new
+                {
+                    TypZUSPrzelewID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Konto = table.Column<string>(type: "TEXT", nullable: true),
+                    Prefix = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypZUSPrzelews", x => x.TypZUSPrzelewID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "UproszczoneRejestrySprzedazy",
+                columns: table => new
+                {
+                    UproszczonyRejestrSprzedazyId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    DataSprzedazy = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    Kwota = table.Column<double>(type: "decimal", nullable: false),
+                    Uwagi = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_UproszczoneRejestrySprzedazy", x => x.UproszczonyRejestrSprzedazyId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "UrzadSkarbowies",
+                columns: table => new
+                {
+                    UrzadskarbowyID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Wojewodztwo = table.Column<string>(type: "TEXT", nullable: true),
+                    Code = table.Column<string>(type: "TEXT", nullable: true),
+                    Miasto = table.Column<string>(type: "TEXT", nullable: true),
+                    Ulica = table.Column<string>(type: "TEXT", nullable: true),
+                    Telefon = table.Column<string>(type: "TEXT", nullable: true),
+                    Email = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_UrzadSkarbowies", x => x.UrzadskarbowyID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Uwagis",
+                columns: table => new
+                {
+                    UwagiID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    UwagiText = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Uwagis", x => x.UwagiID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Walutas",
+                columns: table => new
+                {
+                    WalutaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    CultureInfo = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Walutas", x => x.WalutaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "WarunekDostawies",
+                columns: table => new
+                {
+                    WarunekDostawyID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Symbol = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_WarunekDostawies", x => x.WarunekDostawyID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "WersjaJezykowas",
+                columns: table => new
+                {
+                    WersjaJezykowaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_WersjaJezykowas", x => x.WersjaJezykowaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Wojewodztwoes",
+                columns: table => new
+                {
+                    WojewodztwoID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Wojewodztwoes", x => x.WojewodztwoID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "ZrodloDanyches",
+                columns: table => new
+                {
+                    ZrodloDanychID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    ZrodloDanychEnum = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_ZrodloDanyches", x => x.ZrodloDanychID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "WartoscCechies",
+                columns: table => new
+                {
+                    WartoscCechyID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    CechaTowaruID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_WartoscCechies", x => x.WartoscCechyID);
+                    table.ForeignKey(
+                        name: "FK_WartoscCechies_CechaTowarus_CechaTowaruID",
+                        column: x => x.CechaTowaruID,
+                        principalTable: "CechaTowarus",
+                        principalColumn: "CechaTowaruID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TypDokumentus",
+                columns: table => new
+                {
+                    TypDokumentuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    TypyDokumentowEnum = table.Column<int>(type: "INTEGER", nullable: false),
+                    KategoriaDokumentowID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TypDokumentus", x => x.TypDokumentuID);
+                    table.ForeignKey(
+                        name: "FK_TypDokumentus_KategoriaDokumentows_KategoriaDokumentowID",
+                        column: x => x.KategoriaDokumentowID,
+                        principalTable: "KategoriaDokumentows",
+                        principalColumn: "KategoriaDokumentowID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "SkladkaZUS",
+                columns: table => new
+                {
+                    SkladkaZUSID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Miesiac = table.Column<string>(type: "TEXT", nullable: true),
+                    MiesiacInt = table.Column<int>(type: "INTEGER", nullable: false),
+                    Spoleczne = table.Column<double>(type: "decimal", nullable: false),
+                    Zdrowotne = table.Column<double>(type: "decimal", nullable: false),
+                    Fundusz = table.Column<double>(type: "decimal", nullable: false),
+                    OpcjaSkladekZUSID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_SkladkaZUS", x => x.SkladkaZUSID);
+                    table.ForeignKey(
+                        name: "FK_SkladkaZUS_OpcjaSkladekZUS_OpcjaSkladekZUSID",
+                        column: x => x.OpcjaSkladekZUSID,
+                        principalTable: "OpcjaSkladekZUS",
+                        principalColumn: "OpcjaSkladekZUSID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "ProfilGrupaDokumentus",
+                columns: table => new
+                {
+                    ProfilGrupaDokumentuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    ProfilID = table.Column<int>(type: "INTEGER", nullable: false),
+                    Grupa = table.Column<int>(type: "INTEGER", nullable: false),
+                    Wystawianie = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Edycja = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Usuwanie = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_ProfilGrupaDokumentus", x => x.ProfilGrupaDokumentuID);
+                    table.ForeignKey(
+                        name: "FK_ProfilGrupaDokumentus_Profils_ProfilID",
+                        column: x => x.ProfilID,
+                        principalTable: "Profils",
+                        principalColumn: "ProfilID",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "ProfilModuls",
+                columns: table => new
+                {
+                    ProfilModulID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    ProfilID = table.Column<int>(type: "INTEGER", nullable: false),
+                    Modul = table.Column<int>(type: "INTEGER", nullable: false),
+                    Dozwolony = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_ProfilModuls", x => x.ProfilModulID);
+                    table.ForeignKey(
+                        name: "FK_ProfilModuls_Profils_ProfilID",
+                        column: x => x.ProfilID,
+                        principalTable: "Profils",
+                        principalColumn: "ProfilID",
+                        onDelete: ReferentialAction.Cascade);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "StawkaVATs",
+                columns: table => new
+                {
+                    StawkaVATID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Wartosc = table.Column<double>(type: "REAL", nullable: false),
+                    Kolejnosc = table.Column<int>(type: "INTEGER", nullable: false),
+                    Domyslna = table.Column<bool>(type: "INTEGER", nullable: false),
+                    RodzajStawkiVATID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_StawkaVATs", x => x.StawkaVATID);
+                    table.ForeignKey(
+                        name: "FK_StawkaVATs_RodzajStawkiVATs_RodzajStawkiVATID",
+                        column: x => x.RodzajStawkiVATID,
+                        principalTable: "RodzajStawkiVATs",
+                        principalColumn: "RodzajStawkiVATID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KilometrowkaWydateks",
+                columns: table => new
+                {
+                    KilometrowkaWydatekId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    NazwaKosztu = table.Column<string>(type: "TEXT", nullable: true),
+                    Dostawca = table.Column<string>(type: "TEXT", nullable: true),
+                    NazwaiNrDokumentu = table.Column<string>(type: "TEXT", nullable: true),
+                    DataWydatku = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    SamochodId = table.Column<int>(type: "INTEGER", nullable: false),
+                    KwotaWydatku = table.Column<double>(type: "decimal", nullable: false),
+                    Uwagi = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KilometrowkaWydateks", x => x.KilometrowkaWydatekId);
+                    table.ForeignKey(
+                        name: "FK_KilometrowkaWydateks_Samochods_SamochodId",
+                        column: x => x.SamochodId,
+                        principalTable: "Samochods",
+                        principalColumn: "SamochodId");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Przejazds",
+                columns: table => new
+                {
+                    PrzejazdId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    SamochodId = table.Column<int>(type: "INTEGER", nullable: false),
+                    Trasa = table.Column<string>(type: "TEXT", nullable: true),
+                    Data = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    Wyjazd = table.Column<string>(type: "TEXT", nullable: true),
+                    MiejsceDocelowe = table.Column<string>(type: "TEXT", nullable: true),
+                    Dystans = table.Column<int>(type: "INTEGER", nullable: false),
+                    Stawka = table.Column<double>(type: "decimal", nullable: false),
+                    Koszt = table.Column<double>(type: "decimal", nullable: false),
+                    Cel = table.Column<string>(type: "TEXT", nullable: true),
+                    OpisDodatkowy = table.Column<string>(type: "TEXT", nullable: true),
+                    Uwagi = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Przejazds", x => x.PrzejazdId);
+                    table.ForeignKey(
+                        name: "FK_Przejazds_Samochods_SamochodId",
+                        column: x => x.SamochodId,
+                        principalTable: "Samochods",
+                        principalColumn: "SamochodId");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Uzytkowniks",
+                columns: table => new
+                {
+                    UzytkownikID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Password = table.Column<string>(type: "TEXT", nullable: true),
+                    TypUzytkownikaID = table.Column<int>(type: "INTEGER", nullable: false),
+                    ProfilID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Uzytkowniks", x => x.UzytkownikID);
+                    table.ForeignKey(
+                        name: "FK_Uzytkowniks_Profils_ProfilID",
+                        column: x => x.ProfilID,
+                        principalTable: "Profils",
+                        principalColumn: "ProfilID");
+                    table.ForeignKey(
+                        name: "FK_Uzytkowniks_TypUzytkownikas_TypUzytkownikaID",
+                        column: x => x.TypUzytkownikaID,
+                        principalTable: "TypUzytkownikas",
+                        principalColumn: "TypUzytkownikaID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "PrzelewUS",
+                columns: table => new
+                {
+                    PrzelewUSID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    RodzajPrzelewuID = table.Column<int>(type: "INTEGER", nullable: false),
+                    NazwaPodatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    AdresPodatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerRachunku = table.Column<string>(type: "TEXT", nullable: true),
+                    Identyfikator = table.Column<string>(type: "TEXT", nullable: true),
+                    TypIdentyfikatoraID = table.Column<int>(type: "INTEGER", nullable: true),
+                    NazwaIAdresUS = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerRachunkuUS = table.Column<string>(type: "TEXT", nullable: true),
+                    TypPrzelewuID = table.Column<int>(type: "INTEGER", nullable: true),
+                    NumerRokuID = table.Column<int>(type: "INTEGER", nullable: true),
+                    Kwota = table.Column<double>(type: "decimal", nullable: false),
+                    IdentyfikatorOkresuID = table.Column<int>(type: "INTEGER", nullable: true),
+                    SymbolFormularzaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    TypZUSPrzelewID = table.Column<int>(type: "INTEGER", nullable: true),
+                    NumerRachunkuZUS = table.Column<string>(type: "TEXT", nullable: true),
+                    TypWplatyZUSID = table.Column<int>(type: "INTEGER", nullable: true),
+                    ZUSDeklaracja = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerDeklaracji = table.Column<string>(type: "TEXT", nullable: true),
+                    IdentyfikatorZobowiazania = table.Column<string>(type: "TEXT", nullable: true),
+                    IdentyfikatorUuzupelniajacy = table.Column<string>(type: "TEXT", nullable: true),
+                    NazwaOdbiorcy = table.Column<string>(type: "TEXT", nullable: true),
+                    AdresOdbiorcy = table.Column<string>(type: "TEXT", nullable: true),
+                    BankOdbiorcy = table.Column<string>(type: "TEXT", nullable: true),
+                    SymbolRachunkuOdbiorcy = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerRachunkuOdbiorcy = table.Column<string>(type: "TEXT", nullable: true),
+                    NazwaZleceniodawcy = table.Column<string>(type: "TEXT", nullable: true),
+                    AdresZleceniodawcy = table.Column<string>(type: "TEXT", nullable: true),
+                    BankZleceniodawcy = table.Column<string>(type: "TEXT", nullable: true),
+                    SymbolRachunkuZleceniodawcy = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerRachunkuZleceniodawcy = table.Column<string>(type: "TEXT", nullable: true),
+                    DataPrzelewu = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    Tytulem = table.Column<string>(type: "TEXT", nullable: true),
+                    Zaplacono = table.Column<bool>(type: "INTEGER", nullable: false),
+                    DrukNaformularzu = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_PrzelewUS", x => x.PrzelewUSID);
+                    table.ForeignKey(
+                        name: "FK_PrzelewUS_IdentyfikatorOkresus_IdentyfikatorOkresuID",
+                        column: x => x.IdentyfikatorOkresuID,
+                        principalTable: "IdentyfikatorOkresus",
+                        principalColumn: "IdentyfikatorOkresuID");
+                    table.ForeignKey(
+                        name: "FK_PrzelewUS_NumerRokus_NumerRokuID",
+                        column: x => x.NumerRokuID,
+                        principalTable: "NumerRokus",
+                        principalColumn: "NumerRokuID");
+                    table.ForeignKey(
+                        name: "FK_PrzelewUS_RodzajPrzelewus_RodzajPrzelewuID",
+                        column: x => x.RodzajPrzelewuID,
+                        principalTable: "RodzajPrzelewus",
+                        principalColumn: "RodzajPrzelewuID");
+                    table.ForeignKey(
+                        name: "FK_PrzelewUS_SymbolFormularzas_SymbolFormularzaID",
+                        column: x => x.SymbolFormularzaID,
+                        principalTable: "SymbolFormularzas",
+                        principalColumn: "SymbolFormularzaID");
+                    table.ForeignKey(
+                        name: "FK_PrzelewUS_TypIdentyfikatoras_TypIdentyfikatoraID",
+                        column: x => x.TypIdentyfikatoraID,
+                        principalTable: "TypIdentyfikatoras",
+                        principalColumn: "TypIdentyfikatoraID");
+                    table.ForeignKey(
+                        name: "FK_PrzelewUS_TypPrzelewus_TypPrzelewuID",
+                        column: x => x.TypPrzelewuID,
+                        principalTable: "TypPrzelewus",
+                        principalColumn: "TypPrzelewuID");
+                    table.ForeignKey(
+                        name: "FK_PrzelewUS_TypWplatyZUS_TypWplatyZUSID",
+                        column: x => x.TypWplatyZUSID,
+                        principalTable: "TypWplatyZUS",
+                        principalColumn: "TypWplatyZUSID");
+                    table.ForeignKey(
+                        name: "FK_PrzelewUS_TypZUSPrzelews_TypZUSPrzelewID",
+                        column: x => x.TypZUSPrzelewID,
+                        principalTable: "TypZUSPrzelews",
+                        principalColumn: "TypZUSPrzelewID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "PolaczenieSklepus",
+                columns: table => new
+                {
+                    PolaczenieSklepuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Server = table.Column<string>(type: "TEXT", nullable: true),
+                    Port = table.Column<int>(type: "INTEGER", nullable: false),
+                    BazaDanychName = table.Column<string>(type: "TEXT", nullable: true),
+                    Prefix = table.Column<string>(type: "TEXT", nullable: true),
+                    Uzytkownik = table.Column<string>(type: "TEXT", nullable: true),
+                    Haslo = table.Column<string>(type: "TEXT", nullable: true),
+                    HostName = table.Column<string>(type: "TEXT", nullable: true),
+                    KluczAPI = table.Column<string>(type: "TEXT", nullable: true),
+                    StatusZamowien = table.Column<string>(type: "TEXT", nullable: true),
+                    ZrodloDanychID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_PolaczenieSklepus", x => x.PolaczenieSklepuID);
+                    table.ForeignKey(
+                        name: "FK_PolaczenieSklepus_ZrodloDanyches_ZrodloDanychID",
+                        column: x => x.ZrodloDanychID,
+                        principalTable: "ZrodloDanyches",
+                        principalColumn: "ZrodloDanychID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Numeracjas",
+                columns: table => new
+                {
+                    NumeracjaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    TypNumeracjiID = table.Column<int>(type: "INTEGER", nullable: false),
+                    NumeracjaOD = table.Column<int>(type: "INTEGER", nullable: false),
+                    isAutoNumeracja = table.Column<bool>(type: "INTEGER", nullable: false),
+                    ResetujMiesiecznie = table.Column<bool>(type: "INTEGER", nullable: false),
+                    TypDokumentuID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Numeracjas", x => x.NumeracjaID);
+                    table.ForeignKey(
+                        name: "FK_Numeracjas_TypDokumentus_TypDokumentuID",
+                        column: x => x.TypDokumentuID,
+                        principalTable: "TypDokumentus",
+                        principalColumn: "TypDokumentuID");
+                    table.ForeignKey(
+                        name: "FK_Numeracjas_TypNumeracjis_TypNumeracjiID",
+                        column: x => x.TypNumeracjiID,
+                        principalTable: "TypNumeracjis",
+                        principalColumn: "TypNumeracjiID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Towars",
+                columns: table => new
+                {
+                    TowarID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Photo = table.Column<byte[]>(type: "BLOB", nullable: true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Symbol = table.Column<string>(type: "TEXT", nullable: true),
+                    PKWiU = table.Column<string>(type: "TEXT", nullable: true),
+                    TypTowaruEnum = table.Column<int>(type: "INTEGER", nullable: false),
+                    isTowar = table.Column<bool>(type: "INTEGER", nullable: false),
+                    EwidencjaStanu = table.Column<bool>(type: "INTEGER", nullable: false),
+                    SpozaCennika = table.Column<bool>(type: "INTEGER", nullable: false),
+                    CechyTowaru = table.Column<string>(type: "TEXT", nullable: true),
+                    CN = table.Column<string>(type: "TEXT", nullable: true),
+                    WszystkieTag = table.Column<string>(type: "TEXT", nullable: true),
+                    NrFakturyZakupu = table.Column<string>(type: "TEXT", nullable: true),
+                    Dostawca = table.Column<string>(type: "TEXT", nullable: true),
+                    DataPrzyjscia = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    DataWyjscia = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    LinkZdjecia = table.Column<string>(type: "TEXT", nullable: true),
+                    CenaZakupu = table.Column<double>(type: "decimal", nullable: true),
+                    OdliczVATProcent = table.Column<double>(type: "decimal", nullable: true),
+                    SprawdzajPisownie = table.Column<bool>(type: "INTEGER", nullable: false),
+                    KsiegowacJakoSrodekTrwaly = table.Column<bool>(type: "INTEGER", nullable: false),
+                    IloscTowaru = table.Column<string>(type: "TEXT", nullable: true),
+                    CenaNettoA = table.Column<double>(type: "decimal", nullable: false),
+                    CenaNettoB = table.Column<double>(type: "decimal", nullable: false),
+                    CenaNettoC = table.Column<double>(type: "decimal", nullable: false),
+                    CenaBruttoA = table.Column<double>(type: "decimal", nullable: false),
+                    CenaBruttoB = table.Column<double>(type: "decimal", nullable: false),
+                    CenaBruttoC = table.Column<double>(type: "decimal", nullable: false),
+                    GrupaTowarowID = table.Column<int>(type: "INTEGER", nullable: true),
+                    JednostkaMiaryID = table.Column<int>(type: "INTEGER", nullable: true),
+                    StawkaVATID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Towars", x => x.TowarID);
+                    table.ForeignKey(
+                        name: "FK_Towars_GrupaTowarows_GrupaTowarowID",
+                        column: x => x.GrupaTowarowID,
+                        principalTable: "GrupaTowarows",
+                        principalColumn: "GrupaTowarowID");
+                    table.ForeignKey(
+                        name: "FK_Towars_JednostkaMiaries_JednostkaMiaryID",
+                        column: x => x.JednostkaMiaryID,
+                        principalTable: "JednostkaMiaries",
+                        principalColumn: "JednostkaMiaryID");
+                    table.ForeignKey(
+                        name: "FK_Towars_StawkaVATs_StawkaVATID",
+                        column: x => x.StawkaVATID,
+                        principalTable: "StawkaVATs",
+                        principalColumn: "StawkaVATID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "StanMagazynowies",
+                columns: table => new
+                {
+                    StanMagazynowyID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Ilosc = table.Column<double>(type: "decimal", nullable: false),
+                    TowarID = table.Column<int>(type: "INTEGER", nullable: false),
+                    MagazynID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_StanMagazynowies", x => x.StanMagazynowyID);
+                    table.ForeignKey(
+                        name: "FK_StanMagazynowies_Magazyns_MagazynID",
+                        column: x => x.MagazynID,
+                        principalTable: "Magazyns",
+                        principalColumn: "MagazynID");
+                    table.ForeignKey(
+                        name: "FK_StanMagazynowies_Towars_TowarID",
+                        column: x => x.TowarID,
+                        principalTable: "Towars",
+                        principalColumn: "TowarID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Appointments",
+                columns: table => new
+                {
+                    ID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Type = table.Column<int>(type: "INTEGER", nullable: false),
+                    AppointmentId = table.Column<string>(type: "TEXT", nullable: true),
+                    Status = table.Column<int>(type: "INTEGER", nullable: false),
+                    Label = table.Column<int>(type: "INTEGER", nullable: false),
+                    Start = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    End = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    AllDay = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Subject = table.Column<string>(type: "TEXT", nullable: true),
+                    Description = table.Column<string>(type: "TEXT", nullable: true),
+                    Location = table.Column<string>(type: "TEXT", nullable: true),
+                    ResourceIDs = table.Column<string>(type: "TEXT", nullable: true),
+                    Notes = table.Column<string>(type: "TEXT", nullable: true),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Appointments", x => x.ID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "DeklaracjaVIUDPozycjas",
+                columns: table => new
+                {
+                    DeklaracjaVIUDPozycjaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    DeklaracjaVIUDId = table.Column<int>(type: "INTEGER", nullable: false),
+                    ZPolski = table.Column<bool>(type: "INTEGER", nullable: false),
+                    KrajWysylki = table.Column<string>(type: "TEXT", nullable: true),
+                    KrajKonsumpcji = table.Column<string>(type: "TEXT", nullable: true),
+                    RodzajStawki = table.Column<string>(type: "TEXT", nullable: true),
+                    StawkaVAT = table.Column<double>(type: "decimal", nullable: false),
+                    WartoscNetto = table.Column<double>(type: "decimal", nullable: false),
+                    KwotaVAT = table.Column<double>(type: "decimal", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DeklaracjaVIUDPozycjas", x => x.DeklaracjaVIUDPozycjaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "DeklaracjaVIUDs",
+                columns: table => new
+                {
+                    DeklaracjaVIUDId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Rok = table.Column<int>(type: "INTEGER", nullable: false),
+                    Kwartal = table.Column<int>(type: "INTEGER", nullable: false),
+                    DataWystawienia = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    CelZlozenia = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerReferencyjny = table.Column<string>(type: "TEXT", nullable: true),
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DeklaracjaVIUDs", x => x.DeklaracjaVIUDId);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "DokumentKasowies",
+                columns: table => new
+                {
+                    DokumentKasowyID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Miejscowosc = table.Column<string>(type: "TEXT", nullable: true),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false),
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: false),
+                    Kasa = table.Column<double>(type: "decimal", nullable: false),
+                    Przychod = table.Column<double>(type: "decimal", nullable: false),
+                    Rozchod = table.Column<double>(type: "decimal", nullable: false),
+                    Tytulem = table.Column<string>(type: "TEXT", nullable: true),
+                    NrESVAT = table.Column<string>(type: "TEXT", nullable: true),
+                    Uwagi = table.Column<string>(type: "TEXT", nullable: true),
+                    Wystawca = table.Column<string>(type: "TEXT", nullable: true),
+                    Odbiorca = table.Column<string>(type: "TEXT", nullable: true),
+                    DataWystawienia = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    NumerDokumentu = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerAsInt = table.Column<int>(type: "INTEGER", nullable: false),
+                    NumerMiesiaca = table.Column<int>(type: "INTEGER", nullable: false),
+                    NumerRoku = table.Column<int>(type: "INTEGER", nullable: false),
+                    TypDokumentuID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DokumentKasowies", x => x.DokumentKasowyID);
+                    table.ForeignKey(
+                        name: "FK_DokumentKasowies_TypDokumentus_TypDokumentuID",
+                        column: x => x.TypDokumentuID,
+                        principalTable: "TypDokumentus",
+                        principalColumn: "TypDokumentuID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "DokumentMags",
+                columns: table => new
+                {
+                    DokumentMagID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    MiejsceWystawienia = table.Column<string>(type: "TEXT", nullable: true),
+                    DodatkowyOpis = table.Column<string>(type: "TEXT", nullable: true),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false),
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: false),
+                    MagazynDocelowyID = table.Column<int>(type: "INTEGER", nullable: false),
+                    MagazynZrodlowyID = table.Column<int>(type: "INTEGER", nullable: false),
+                    DataPobrania = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    DataZwrotu = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    NazwaKontrahentaMag = table.Column<string>(type: "TEXT", nullable: true),
+                    Dokument_DokumentID = table.Column<int>(type: "INTEGER", nullable: true),
+                    DataWystawienia = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    NumerDokumentu = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerAsInt = table.Column<int>(type: "INTEGER", nullable: false),
+                    NumerMiesiaca = table.Column<int>(type: "INTEGER", nullable: false),
+                    NumerRoku = table.Column<int>(type: "INTEGER", nullable: false),
+                    TypDokumentuID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DokumentMags", x => x.DokumentMagID);
+                    table.ForeignKey(
+                        name: "FK_DokumentMags_Magazyns_MagazynDocelowyID",
+                        column: x => x.MagazynDocelowyID,
+                        principalTable: "Magazyns",
+                        principalColumn: "MagazynID",
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_DokumentMags_Magazyns_MagazynZrodlowyID",
+                        column: x => x.MagazynZrodlowyID,
+                        principalTable: "Magazyns",
+                        principalColumn: "MagazynID",
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_DokumentMags_TypDokumentus_TypDokumentuID",
+                        column: x => x.TypDokumentuID,
+                        principalTable: "TypDokumentus",
+                        principalColumn: "TypDokumentuID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "PozycjaDokumentuMags",
+                columns: table => new
+                {
+                    PozycjaDokumentuMagID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    DokumentMagID = table.Column<int>(type: "INTEGER", nullable: false),
+                    TowarID = table.Column<int>(type: "INTEGER", nullable: false),
+                    Ilosc = table.Column<double>(type: "decimal", nullable: false),
+                    Uwagi = table.Column<string>(type: "TEXT", nullable: true),
+                    JM = table.Column<string>(type: "TEXT", nullable: true),
+                    StawkaVATNazwa = table.Column<string>(type: "TEXT", nullable: true),
+                    StawkaVATWartosc = table.Column<double>(type: "REAL", nullable: false),
+                    CenaNettoA = table.Column<double>(type: "decimal", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_PozycjaDokumentuMags", x => x.PozycjaDokumentuMagID);
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentuMags_DokumentMags_DokumentMagID",
+                        column: x => x.DokumentMagID,
+                        principalTable: "DokumentMags",
+                        principalColumn: "DokumentMagID");
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentuMags_Towars_TowarID",
+                        column: x => x.TowarID,
+                        principalTable: "Towars",
+                        principalColumn: "TowarID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Dokuments",
+                columns: table => new
+                {
+                    DokumentID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    MagazynID = table.Column<int>(type: "INTEGER", nullable: true),
+                    DataZakonczenia = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    TerminRealizacji = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    DataZamowienia = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    CzyCalyMiesiac = table.Column<bool>(type: "INTEGER", nullable: false),
+                    MiejsceWystawienia = table.Column<string>(type: "TEXT", nullable: true),
+                    FormaPlatnosciID = table.Column<int>(type: "INTEGER", nullable: true),
+                    WalutaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    WersjaJezykowaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    TerminZaplatyID = table.Column<int>(type: "INTEGER", nullable: true),
+                    FakturaCyklicznaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    KontoBankowe = table.Column<string>(type: "TEXT", nullable: true),
+                    Uwagi = table.Column<string>(type: "TEXT", nullable: true),
+                    Opis = table.Column<string>(type: "TEXT", nullable: true),
+                    DodatkowyTekst = table.Column<string>(type: "TEXT", nullable: true),
+                    NrZamowienia = table.Column<string>(type: "TEXT", nullable: true),
+                    NrPrzesylki = table.Column<string>(type: "TEXT", nullable: true),
+                    DataWysylki = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    FirmaSpedycyjna = table.Column<string>(type: "TEXT", nullable: true),
+                    KosztyWysylki = table.Column<double>(type: "decimal", nullable: false),
+                    StatusZamowienia = table.Column<int>(type: "INTEGER", nullable: false),
+                    EmailWysylki = table.Column<string>(type: "TEXT", nullable: true),
+                    CzyPrzeliczycWalute = table.Column<bool>(type: "INTEGER", nullable: false),
+                    PrzelicznikWaluty = table.Column<double>(type: "decimal", precision: 12, scale: 4, nullable: false),
+                    SymbolWaluty = table.Column<string>(type: "TEXT", nullable: true),
+                    OfertaOpis = table.Column<string>(type: "TEXT", nullable: true),
+                    OfertaWarunkiPlatnosci = table.Column<string>(type: "TEXT", nullable: true),
+                    OfertaTerminWykonania = table.Column<string>(type: "TEXT", nullable: true),
+                    OfertaTekstStaly = table.Column<string>(type: "TEXT", nullable: true),
+                    SposobRozliczeniaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: true),
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: true),
+                    KrajPrzeznaczeniaNazwa = table.Column<string>(type: "TEXT", nullable: true),
+                    KrajPrzeznaczeniaISO = table.Column<string>(type: "TEXT", nullable: true),
+                    KrajPrzeznaczeniaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    WarunekDostawyID = table.Column<int>(type: "INTEGER", nullable: true),
+                    RodzajTransportuID = table.Column<int>(type: "INTEGER", nullable: true),
+                    RodzajTransakcjiID = table.Column<int>(type: "INTEGER", nullable: true),
+                    OryginalnyDokumentID = table.Column<int>(type: "INTEGER", nullable: true),
+                    MiejsceDostawy = table.Column<string>(type: "TEXT", nullable: true),
+                    Rabat = table.Column<int>(type: "INTEGER", nullable: false),
+                    SposobSprzedazy = table.Column<int>(type: "INTEGER", nullable: false),
+                    Zaplacono = table.Column<double>(type: "decimal", nullable: false),
+                    Pozostalo = table.Column<double>(type: "decimal", nullable: false),
+                    WartoscBrutto = table.Column<double>(type: "decimal", nullable: false),
+                    TowarOtrzymano = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OdbiorcaDokumentu = table.Column<string>(type: "TEXT", nullable: true),
+                    WystawcaDokumentu = table.Column<string>(type: "TEXT", nullable: true),
+                    DokumentMagID = table.Column<int>(type: "INTEGER", nullable: true),
+                    DataZaplaty = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    DrukujKwoteRabatu = table.Column<bool>(type: "INTEGER", nullable: false),
+                    FakturaUproszczona = table.Column<bool>(type: "INTEGER", nullable: false),
+                    SplitPayment = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznMP = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznMarza = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznFP = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_01 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_02 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_03 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_04 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_05 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_06 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_07 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_08 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_09 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_10 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_11 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_12 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    GTU_13 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznWSTO_EE = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznIED = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznTP = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznTT_WNT = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznTT_D = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznMR_UZ = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznI_42 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznI_63 = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznB_SPV = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznB_SPV_DOSTAWA = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznB_MPV_PROWIZJA = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznKorektaPodstawy = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznOSS = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznSW = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznEE = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznSamofakturowanie = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznPodatekRozliczaNabywca = table.Column<bool>(type: "INTEGER", nullable: false),
+                    OznOdwrotneObciazenie = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Odliczenie50VAT = table.Column<bool>(type: "INTEGER", nullable: false),
+                    NazwaPlatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    AdresPlatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    NIPPlatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    KodPlatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    MiejscowoscPlatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    RegonPlatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    TelefonPlatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    FaksPlatnika = table.Column<string>(type: "TEXT", nullable: true),
+                    NazwaNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    AdresNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    NIPNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    KodNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    MiejscowoscNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    RegonNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    TelefonNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    FaksNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    EmailNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    WWWNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    SymbolNabywcy = table.Column<string>(type: "TEXT", nullable: true),
+                    DataDokumentu = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    NumerKSeF = table.Column<string>(type: "TEXT", nullable: true),
+                    StatusKSeF = table.Column<string>(type: "TEXT", nullable: true),
+                    SciezkaPlikuFkt = table.Column<string>(type: "TEXT", nullable: true),
+                    Oznaczenie = table.Column<int>(type: "INTEGER", nullable: false),
+                    DataWystawienia = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    NumerDokumentu = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerAsInt = table.Column<int>(type: "INTEGER", nullable: false),
+                    NumerMiesiaca = table.Column<int>(type: "INTEGER", nullable: false),
+                    NumerRoku = table.Column<int>(type: "INTEGER", nullable: false),
+                    TypDokumentuID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Dokuments", x => x.DokumentID);
+                    table.ForeignKey(
+                        name: "FK_Dokuments_Dokuments_OryginalnyDokumentID",
+                        column: x => x.OryginalnyDokumentID,
+                        principalTable: "Dokuments",
+                        principalColumn: "DokumentID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_KrajPrzeznaczenias_KrajPrzeznaczeniaID",
+                        column: x => x.KrajPrzeznaczeniaID,
+                        principalTable: "KrajPrzeznaczenias",
+                        principalColumn: "KrajPrzeznaczeniaID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_Magazyns_MagazynID",
+                        column: x => x.MagazynID,
+                        principalTable: "Magazyns",
+                        principalColumn: "MagazynID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_RodzajTransakcjis_RodzajTransakcjiID",
+                        column: x => x.RodzajTransakcjiID,
+                        principalTable: "RodzajTransakcjis",
+                        principalColumn: "RodzajTransakcjiID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_RodzajTransportus_RodzajTransportuID",
+                        column: x => x.RodzajTransportuID,
+                        principalTable: "RodzajTransportus",
+                        principalColumn: "RodzajTransportuID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_SposobRozliczenias_SposobRozliczeniaID",
+                        column: x => x.SposobRozliczeniaID,
+                        principalTable: "SposobRozliczenias",
+                        principalColumn: "SposobRozliczeniaID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_TypDokumentus_TypDokumentuID",
+                        column: x => x.TypDokumentuID,
+                        principalTable: "TypDokumentus",
+                        principalColumn: "TypDokumentuID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_Walutas_WalutaID",
+                        column: x => x.WalutaID,
+                        principalTable: "Walutas",
+                        principalColumn: "WalutaID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_WarunekDostawies_WarunekDostawyID",
+                        column: x => x.WarunekDostawyID,
+                        principalTable: "WarunekDostawies",
+                        principalColumn: "WarunekDostawyID");
+                    table.ForeignKey(
+                        name: "FK_Dokuments_WersjaJezykowas_WersjaJezykowaID",
+                        column: x => x.WersjaJezykowaID,
+                        principalTable: "WersjaJezykowas",
+                        principalColumn: "WersjaJezykowaID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "ZdarzenieGospodarczes",
+                columns: table => new
+                {
+                    ZdarzenieGospodarczeId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    LP = table.Column<int>(type: "INTEGER", nullable: false),
+                    DataZdarzenia = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    MiesiacKsiegowania = table.Column<int>(type: "INTEGER", nullable: false),
+                    RokKsiegowania = table.Column<int>(type: "INTEGER", nullable: false),
+                    NrDowoduKsiegowego = table.Column<string>(type: "TEXT", nullable: true),
+                    NazwaFirmy = table.Column<string>(type: "TEXT", nullable: true),
+                    AdresFirmy = table.Column<string>(type: "TEXT", nullable: true),
+                    OpisZdarzenia = table.Column<string>(type: "TEXT", nullable: true),
+                    WartSprzedanychTowarow = table.Column<double>(type: "decimal", nullable: false),
+                    TypKsiegowania = table.Column<int>(type: "INTEGER", nullable: false),
+                    PozostalePrzychody = table.Column<double>(type: "decimal", nullable: false),
+                    RazemPrzychody = table.Column<double>(type: "decimal", nullable: false),
+                    ZakupTowarowHandlowych = table.Column<double>(type: "decimal", nullable: false),
+                    KosztyUboczneZakupu = table.Column<double>(type: "decimal", nullable: false),
+                    Wynagrodzenie = table.Column<double>(type: "decimal", nullable: false),
+                    PozostaleWydatki = table.Column<double>(type: "decimal", nullable: false),
+                    RazemWydatki = table.Column<double>(type: "decimal", nullable: false),
+                    KolumnaWolna = table.Column<double>(type: "decimal", nullable: false),
+                    KosztyBR16a = table.Column<double>(type: "decimal", nullable: false),
+                    KosztyBR16b = table.Column<double>(type: "decimal", nullable: false),
+                    OpisKosztuBR = table.Column<string>(type: "TEXT", nullable: true),
+                    Uwagi = table.Column<string>(type: "TEXT", nullable: true),
+                    DokumentID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_ZdarzenieGospodarczes", x => x.ZdarzenieGospodarczeId);
+                    table.ForeignKey(
+                        name: "FK_ZdarzenieGospodarczes_Dokuments_DokumentID",
+                        column: x => x.DokumentID,
+                        principalTable: "Dokuments",
+                        principalColumn: "DokumentID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "FakturaCyklicznas",
+                columns: table => new
+                {
+                    FakturaCyklicznaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    TypDokumentuID = table.Column<int>(type: "INTEGER", nullable: false),
+                    FormaPlatnosciID = table.Column<int>(type: "INTEGER", nullable: false),
+                    OdbiorcaDokumentuID = table.Column<int>(type: "INTEGER", nullable: true),
+                    KontoBankoweId = table.Column<int>(type: "INTEGER", nullable: true),
+                    InterwalID = table.Column<int>(type: "INTEGER", nullable: false),
+                    SposobSprzedazy = table.Column<int>(type: "INTEGER", nullable: false),
+                    DataWystawieniaOD = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    DataWystawieniaDO = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    isDataZakonczenia = table.Column<bool>(type: "INTEGER", nullable: false),
+                    PodatnikZwolniony = table.Column<bool>(type: "INTEGER", nullable: false),
+                    DataDostawyOffsetDni = table.Column<int>(type: "INTEGER", nullable: false),
+                    WartoscNetto = table.Column<double>(type: "decimal", nullable: false),
+                    WartoscBrutto = table.Column<double>(type: "decimal", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_FakturaCyklicznas", x => x.FakturaCyklicznaID);
+                    table.ForeignKey(
+                        name: "FK_FakturaCyklicznas_Interwals_InterwalID",
+                        column: x => x.InterwalID,
+                        principalTable: "Interwals",
+                        principalColumn: "InterwalID");
+                    table.ForeignKey(
+                        name: "FK_FakturaCyklicznas_KontoBankowes_KontoBankoweId",
+                        column: x => x.KontoBankoweId,
+                        principalTable: "KontoBankowes",
+                        principalColumn: "KontoBankoweId");
+                    table.ForeignKey(
+                        name: "FK_FakturaCyklicznas_OdbiorcaDokumentus_OdbiorcaDokumentuID",
+                        column: x => x.OdbiorcaDokumentuID,
+                        principalTable: "OdbiorcaDokumentus",
+                        principalColumn: "OdbiorcaDokumentuID");
+                    table.ForeignKey(
+                        name: "FK_FakturaCyklicznas_TypDokumentus_TypDokumentuID",
+                        column: x => x.TypDokumentuID,
+                        principalTable: "TypDokumentus",
+                        principalColumn: "TypDokumentuID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "PozycjaDokumentus",
+                columns: table => new
+                {
+                    PozycjaDokumentuID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    DokumentID = table.Column<int>(type: "INTEGER", nullable: true),
+                    FakturaCyklicznaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    TowarID = table.Column<int>(type: "INTEGER", nullable: false),
+                    Ilosc = table.Column<double>(type: "decimal", nullable: false),
+                    Rabat = table.Column<int>(type: "INTEGER", nullable: false),
+                    CenaNetto = table.Column<double>(type: "decimal", nullable: false),
+                    CenaBrutto = table.Column<double>(type: "decimal", nullable: false),
+                    KwotaVAT = table.Column<double>(type: "decimal", nullable: false),
+                    WartoscNetto = table.Column<double>(type: "decimal", nullable: false),
+                    WartoscBrutto = table.Column<double>(type: "decimal", nullable: false),
+                    JednostkaMiaryID = table.Column<int>(type: "INTEGER", nullable: false),
+                    StawkaVATID = table.Column<int>(type: "INTEGER", nullable: false),
+                    JM = table.Column<string>(type: "TEXT", nullable: true),
+                    StawkaVATNazwa = table.Column<string>(type: "TEXT", nullable: true),
+                    StawkaVATWartosc = table.Column<double>(type: "REAL", nullable: false),
+                    OryginalnaPozycjaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    FunduszPromocjiID = table.Column<int>(type: "INTEGER", nullable: true),
+                    Uwagi = table.Column<string>(type: "TEXT", nullable: true),
+                    MagazynID = table.Column<int>(type: "INTEGER", nullable: true),
+                    NazwaNaFakturze = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_PozycjaDokumentus", x => x.PozycjaDokumentuID);
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentus_Dokuments_DokumentID",
+                        column: x => x.DokumentID,
+                        principalTable: "Dokuments",
+                        principalColumn: "DokumentID",
+                        onDelete: ReferentialAction.Cascade);
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentus_FakturaCyklicznas_FakturaCyklicznaID",
+                        column: x => x.FakturaCyklicznaID,
+                        principalTable: "FakturaCyklicznas",
+                        principalColumn: "FakturaCyklicznaID");
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentus_FunduszPromocjis_FunduszPromocjiID",
+                        column: x => x.FunduszPromocjiID,
+                        principalTable: "FunduszPromocjis",
+                        principalColumn: "FunduszPromocjiID");
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentus_JednostkaMiaries_JednostkaMiaryID",
+                        column: x => x.JednostkaMiaryID,
+                        principalTable: "JednostkaMiaries",
+                        principalColumn: "JednostkaMiaryID");
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentus_Magazyns_MagazynID",
+                        column: x => x.MagazynID,
+                        principalTable: "Magazyns",
+                        principalColumn: "MagazynID");
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentus_PozycjaDokumentus_OryginalnaPozycjaID",
+                        column: x => x.OryginalnaPozycjaID,
+                        principalTable: "PozycjaDokumentus",
+                        principalColumn: "PozycjaDokumentuID");
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentus_StawkaVATs_StawkaVATID",
+                        column: x => x.StawkaVATID,
+                        principalTable: "StawkaVATs",
+                        principalColumn: "StawkaVATID");
+                    table.ForeignKey(
+                        name: "FK_PozycjaDokumentus_Towars_TowarID",
+                        column: x => x.TowarID,
+                        principalTable: "Towars",
+                        principalColumn: "TowarID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "FormaPlatnoscis",
+                columns: table => new
+                {
+                    FormaPlatnosciID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Kotrahent_KotrahentID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_FormaPlatnoscis", x => x.FormaPlatnosciID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Kotrahents",
+                columns: table => new
+                {
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Symbol = table.Column<string>(type: "TEXT", nullable: true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Adress = table.Column<string>(type: "TEXT", nullable: true),
+                    Code = table.Column<string>(type: "TEXT", nullable: true),
+                    City = table.Column<string>(type: "TEXT", nullable: true),
+                    Country = table.Column<string>(type: "TEXT", nullable: true),
+                    ContactPerson = table.Column<string>(type: "TEXT", nullable: true),
+                    NIP = table.Column<string>(type: "TEXT", nullable: true),
+                    Regon = table.Column<string>(type: "TEXT", nullable: true),
+                    BDO = table.Column<string>(type: "TEXT", nullable: true),
+                    KRS = table.Column<string>(type: "TEXT", nullable: true),
+                    Phone = table.Column<string>(type: "TEXT", nullable: true),
+                    Faks = table.Column<string>(type: "TEXT", nullable: true),
+                    Email = table.Column<string>(type: "TEXT", nullable: true),
+                    WWW = table.Column<string>(type: "TEXT", nullable: true),
+                    DodInfo = table.Column<string>(type: "TEXT", nullable: true),
+                    Bank = table.Column<string>(type: "TEXT", nullable: true),
+                    AccountNumber = table.Column<string>(type: "TEXT", nullable: true),
+                    MailingPerson = table.Column<string>(type: "TEXT", nullable: true),
+                    MailingAdress = table.Column<string>(type: "TEXT", nullable: true),
+                    MailingCode = table.Column<string>(type: "TEXT", nullable: true),
+                    MailingCity = table.Column<string>(type: "TEXT", nullable: true),
+                    Rabat = table.Column<int>(type: "INTEGER", nullable: false),
+                    ZgodaNaEFaktury = table.Column<bool>(type: "INTEGER", nullable: false),
+                    CzyPodatnik = table.Column<bool>(type: "INTEGER", nullable: false),
+                    PeselOrNIP = table.Column<string>(type: "TEXT", nullable: true),
+                    SeriaINrDowodu = table.Column<string>(type: "TEXT", nullable: true),
+                    wydanyDnia = table.Column<string>(type: "TEXT", nullable: true),
+                    WydanyPrzez = table.Column<string>(type: "TEXT", nullable: true),
+                    CzyJST = table.Column<bool>(type: "INTEGER", nullable: false),
+                    RolaKSeF = table.Column<int>(type: "INTEGER", nullable: false),
+                    MPP = table.Column<bool>(type: "INTEGER", nullable: false),
+                    SpozaListyFirm = table.Column<bool>(type: "INTEGER", nullable: false),
+                    TerminZaplatyID = table.Column<int>(type: "INTEGER", nullable: true),
+                    PoziomCenowyID = table.Column<int>(type: "INTEGER", nullable: false),
+                    FormaPlatnosciID = table.Column<int>(type: "INTEGER", nullable: true),
+                    KotrahentGrupaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    FormaPlatnosci_FormaPlatnosciID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Kotrahents", x => x.KotrahentID);
+                    table.ForeignKey(
+                        name: "FK_Kotrahents_FormaPlatnoscis_FormaPlatnosci_FormaPlatnosciID",
+                        column: x => x.FormaPlatnosci_FormaPlatnosciID,
+                        principalTable: "FormaPlatnoscis",
+                        principalColumn: "FormaPlatnosciID");
+                    table.ForeignKey(
+                        name: "FK_Kotrahents_KotrahentGrupas_KotrahentGrupaID",
+                        column: x => x.KotrahentGrupaID,
+                        principalTable: "KotrahentGrupas",
+                        principalColumn: "KotrahentGrupaID");
+                    table.ForeignKey(
+                        name: "FK_Kotrahents_PoziomCenowies_PoziomCenowyID",
+                        column: x => x.PoziomCenowyID,
+                        principalTable: "PoziomCenowies",
+                        principalColumn: "PoziomCenowyID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "KotrahentKontakts",
+                columns: table => new
+                {
+                    KotrahentKontaktID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    DataKontaktu = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    OsobaKontaktowaKlienta = table.Column<string>(type: "TEXT", nullable: true),
+                    NaszaOsobaKontaktowa = table.Column<string>(type: "TEXT", nullable: true),
+                    OpisSpotkania = table.Column<string>(type: "TEXT", nullable: true),
+                    TypSpotkaniaID = table.Column<int>(type: "INTEGER", nullable: false),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_KotrahentKontakts", x => x.KotrahentKontaktID);
+                    table.ForeignKey(
+                        name: "FK_KotrahentKontakts_Kotrahents_KotrahentID",
+                        column: x => x.KotrahentID,
+                        principalTable: "Kotrahents",
+                        principalColumn: "KotrahentID");
+                    table.ForeignKey(
+                        name: "FK_KotrahentKontakts_TypSpotkanias_TypSpotkaniaID",
+                        column: x => x.TypSpotkaniaID,
+                        principalTable: "TypSpotkanias",
+                        principalColumn: "TypSpotkaniaID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "NotaKorygujacas",
+                columns: table => new
+                {
+                    NotaKorygujacaId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    NumerNoty = table.Column<string>(type: "TEXT", nullable: true),
+                    NumerFaktury = table.Column<string>(type: "TEXT", nullable: true),
+                    Datawystawienia = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    TrescPrzedKorekta = table.Column<string>(type: "TEXT", nullable: true),
+                    TrescPoKorekcie = table.Column<string>(type: "TEXT", nullable: true),
+                    DokumentId = table.Column<int>(type: "INTEGER", nullable: false),
+                    WystawcaNotyKotrahentId = table.Column<int>(type: "INTEGER", nullable: true),
+                    WystawcaNotyKotrahent_KotrahentID = table.Column<int>(type: "INTEGER", nullable: true),
+                    OdbiorcaNotyKotrahentId = table.Column<int>(type: "INTEGER", nullable: true),
+                    OdbiorcaNotyKotrahent_KotrahentID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_NotaKorygujacas", x => x.NotaKorygujacaId);
+                    table.ForeignKey(
+                        name: "FK_NotaKorygujacas_Dokuments_DokumentId",
+                        column: x => x.DokumentId,
+                        principalTable: "Dokuments",
+                        principalColumn: "DokumentID");
+                    table.ForeignKey(
+                        name: "FK_NotaKorygujacas_Kotrahents_OdbiorcaNotyKotrahent_KotrahentID",
+                        column: x => x.OdbiorcaNotyKotrahent_KotrahentID,
+                        principalTable: "Kotrahents",
+                        principalColumn: "KotrahentID");
+                    table.ForeignKey(
+                        name: "FK_NotaKorygujacas_Kotrahents_WystawcaNotyKotrahent_KotrahentID",
+                        column: x => x.WystawcaNotyKotrahent_KotrahentID,
+                        principalTable: "Kotrahents",
+                        principalColumn: "KotrahentID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "TerminZaplaties",
+                columns: table => new
+                {
+                    TerminZaplatyID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    IloscDni = table.Column<int>(type: "INTEGER", nullable: false),
+                    Kotrahent_KotrahentID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_TerminZaplaties", x => x.TerminZaplatyID);
+                    table.ForeignKey(
+                        name: "FK_TerminZaplaties_Kotrahents_Kotrahent_KotrahentID",
+                        column: x => x.Kotrahent_KotrahentID,
+                        principalTable: "Kotrahents",
+                        principalColumn: "KotrahentID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "NotaObciazeniowaPozycjas",
+                columns: table => new
+                {
+                    NotaObciazeniowaPozycjaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    NotaObciazeniowaId = table.Column<int>(type: "INTEGER", nullable: false),
+                    Opis = table.Column<string>(type: "TEXT", nullable: true),
+                    Kwota = table.Column<double>(type: "decimal", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_NotaObciazeniowaPozycjas", x => x.NotaObciazeniowaPozycjaID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "NotaObciazeniowas",
+                columns: table => new
+                {
+                    NotaObciazeniowaId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    NumerNotyObciazeniowej = table.Column<string>(type: "TEXT", nullable: true),
+                    DataWystawienia = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    TerminPlatnosci = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    TytulObciazenia = table.Column<string>(type: "TEXT", nullable: true),
+                    MiejsceWystawienia = table.Column<string>(type: "TEXT", nullable: true),
+                    KontoBankoweId = table.Column<int>(type: "INTEGER", nullable: false),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false),
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_NotaObciazeniowas", x => x.NotaObciazeniowaId);
+                    table.ForeignKey(
+                        name: "FK_NotaObciazeniowas_KontoBankowes_KontoBankoweId",
+                        column: x => x.KontoBankoweId,
+                        principalTable: "KontoBankowes",
+                        principalColumn: "KontoBankoweId");
+                    table.ForeignKey(
+                        name: "FK_NotaObciazeniowas_Kotrahents_KotrahentID",
+                        column: x => x.KotrahentID,
+                        principalTable: "Kotrahents",
+                        principalColumn: "KotrahentID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "NotaOdsetkowaPozycjas",
+                columns: table => new
+                {
+                    NotaOdsetkowaPozycjaID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    NotaOdsetkowaId = table.Column<int>(type: "INTEGER", nullable: false),
+                    DataiNumer = table.Column<string>(type: "TEXT", nullable: true),
+                    Suma = table.Column<double>(type: "decimal", nullable: false),
+                    TerminPlatnosci = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    DataZaplaty = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    DniZwloki = table.Column<int>(type: "INTEGER", nullable: false),
+                    Odsetki = table.Column<double>(type: "decimal", nullable: false),
+                    DokumentID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_NotaOdsetkowaPozycjas", x => x.NotaOdsetkowaPozycjaID);
+                    table.ForeignKey(
+                        name: "FK_NotaOdsetkowaPozycjas_Dokuments_DokumentID",
+                        column: x => x.DokumentID,
+                        principalTable: "Dokuments",
+                        principalColumn: "DokumentID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "NotaOdsetkowas",
+                columns: table => new
+                {
+                    NotaOdsetkowaId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    NumerNotyOdsetkowej = table.Column<string>(type: "TEXT", nullable: true),
+                    DataWystawienia = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    KontoBankoweId = table.Column<int>(type: "INTEGER", nullable: false),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false),
+                    TypZobowiazaniaId = table.Column<int>(type: "INTEGER", nullable: false),
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_NotaOdsetkowas", x => x.NotaOdsetkowaId);
+                    table.ForeignKey(
+                        name: "FK_NotaOdsetkowas_KontoBankowes_KontoBankoweId",
+                        column: x => x.KontoBankoweId,
+                        principalTable: "KontoBankowes",
+                        principalColumn: "KontoBankoweId");
+                    table.ForeignKey(
+                        name: "FK_NotaOdsetkowas_Kotrahents_KotrahentID",
+                        column: x => x.KotrahentID,
+                        principalTable: "Kotrahents",
+                        principalColumn: "KotrahentID");
+                    table.ForeignKey(
+                        name: "FK_NotaOdsetkowas_TypZobowiazanias_TypZobowiazaniaId",
+                        column: x => x.TypZobowiazaniaId,
+                        principalTable: "TypZobowiazanias",
+                        principalColumn: "TypZobowiazaniaId");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "OsobaWypelniajacaVATs",
+                columns: table => new
+                {
+                    OsobaWypelniajacaVATID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Imie = table.Column<string>(type: "TEXT", nullable: true),
+                    Nazwisko = table.Column<string>(type: "TEXT", nullable: true),
+                    Telefon = table.Column<string>(type: "TEXT", nullable: true),
+                    Podatnik_PodatnikID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_OsobaWypelniajacaVATs", x => x.OsobaWypelniajacaVATID);
+                });
+
+            migrationBuilder.CreateTable(
+                name: "Podatniks",
+                columns: table => new
+                {
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    Name = table.Column<string>(type: "TEXT", nullable: true),
+                    Adress = table.Column<string>(type: "TEXT", nullable: true),
+                    Code = table.Column<string>(type: "TEXT", nullable: true),
+                    City = table.Column<string>(type: "TEXT", nullable: true),
+                    NIP = table.Column<string>(type: "TEXT", nullable: true),
+                    Regon = table.Column<string>(type: "TEXT", nullable: true),
+                    NRS = table.Column<string>(type: "TEXT", nullable: true),
+                    MikrorachunekPodatkowy = table.Column<string>(type: "TEXT", nullable: true),
+                    BDO = table.Column<string>(type: "TEXT", nullable: true),
+                    EORI = table.Column<string>(type: "TEXT", nullable: true),
+                    GLN = table.Column<string>(type: "TEXT", nullable: true),
+                    CzyJST = table.Column<bool>(type: "INTEGER", nullable: false),
+                    CzyGV = table.Column<bool>(type: "INTEGER", nullable: false),
+                    PodatnikZwolniony = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Phone = table.Column<string>(type: "TEXT", nullable: true),
+                    Faks = table.Column<string>(type: "TEXT", nullable: true),
+                    Email = table.Column<string>(type: "TEXT", nullable: true),
+                    WWW = table.Column<string>(type: "TEXT", nullable: true),
+                    MiejscowoscWystawiania = table.Column<string>(type: "TEXT", nullable: true),
+                    isLogo = table.Column<bool>(type: "INTEGER", nullable: false),
+                    LogoPhoto = table.Column<byte[]>(type: "BLOB", nullable: true),
+                    DrukujPieczatkeIPodpis = table.Column<bool>(type: "INTEGER", nullable: false),
+                    DodajPieczatkePDF = table.Column<bool>(type: "INTEGER", nullable: false),
+                    isPieczatka = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Pieczatka = table.Column<byte[]>(type: "BLOB", nullable: true),
+                    PieczatkaSkala = table.Column<string>(type: "TEXT", nullable: true),
+                    LogoRozdzielczosc = table.Column<string>(type: "TEXT", nullable: true),
+                    LogoOffsetX = table.Column<string>(type: "TEXT", nullable: true),
+                    LogoOffsetY = table.Column<string>(type: "TEXT", nullable: true),
+                    TylkoWystawianieFaktur = table.Column<bool>(type: "INTEGER", nullable: false),
+                    ZablokujRozliczaniePrzelewow = table.Column<bool>(type: "INTEGER", nullable: false),
+                    StanPoczatkowyKasy = table.Column<double>(type: "decimal", nullable: false),
+                    UrzadskarbowyID = table.Column<int>(type: "INTEGER", nullable: true),
+                    WojewodztwoID = table.Column<int>(type: "INTEGER", nullable: true),
+                    RodzajPodatnikaID = table.Column<int>(type: "INTEGER", nullable: true),
+                    OsobaWypelniajacaVATID = table.Column<int>(type: "INTEGER", nullable: true),
+                    NazwiskoOsobaFizyczna = table.Column<string>(type: "TEXT", nullable: true),
+                    PierwszeImieOsobaFizyczna = table.Column<string>(type: "TEXT", nullable: true),
+                    DataUrodzeniaOsobaFizyczna = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    PeselOsobaFizyczna = table.Column<string>(type: "TEXT", nullable: true),
+                    NazwiskoPelnomocnika = table.Column<string>(type: "TEXT", nullable: true),
+                    PierwszeImiePelnomocnika = table.Column<string>(type: "TEXT", nullable: true),
+                    DataUrodzeniaPelnomocnika = table.Column<DateTime>(type: "TEXT", nullable: true),
+                    PeselPelnomocnika = table.Column<long>(type: "INTEGER", nullable: false),
+                    Country = table.Column<string>(type: "TEXT", nullable: true),
+                    KrajID = table.Column<int>(type: "INTEGER", nullable: true),
+                    Powiat = table.Column<string>(type: "TEXT", nullable: true),
+                    Gmina = table.Column<string>(type: "TEXT", nullable: true),
+                    Poczta = table.Column<string>(type: "TEXT", nullable: true),
+                    NrDomu = table.Column<string>(type: "TEXT", nullable: true),
+                    NrLokalu = table.Column<string>(type: "TEXT", nullable: true),
+                    OsobaWypelniajacaVAT_OsobaWypelniajacaVATID = table.Column<int>(type: "INTEGER", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_Podatniks", x => x.PodatnikID);
+                    table.ForeignKey(
+                        name: "FK_Podatniks_Krajs_KrajID",
+                        column: x => x.KrajID,
+                        principalTable: "Krajs",
+                        principalColumn: "KrajID");
+                    table.ForeignKey(
+                        name: "FK_Podatniks_OsobaWypelniajacaVATs_OsobaWypelniajacaVAT_OsobaWypelniajacaVATID",
+                        column: x => x.OsobaWypelniajacaVAT_OsobaWypelniajacaVATID,
+                        principalTable: "OsobaWypelniajacaVATs",
+                        principalColumn: "OsobaWypelniajacaVATID");
+                    table.ForeignKey(
+                        name: "FK_Podatniks_RodzajPodatnikas_RodzajPodatnikaID",
+                        column: x => x.RodzajPodatnikaID,
+                        principalTable: "RodzajPodatnikas",
+                        principalColumn: "RodzajPodatnikaID");
+                    table.ForeignKey(
+                        name: "FK_Podatniks_UrzadSkarbowies_UrzadskarbowyID",
+                        column: x => x.UrzadskarbowyID,
+                        principalTable: "UrzadSkarbowies",
+                        principalColumn: "UrzadskarbowyID");
+                    table.ForeignKey(
+                        name: "FK_Podatniks_Wojewodztwoes_WojewodztwoID",
+                        column: x => x.WojewodztwoID,
+                        principalTable: "Wojewodztwoes",
+                        principalColumn: "WojewodztwoID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "UmowaKupnaSprzedazies",
+                columns: table => new
+                {
+                    UmowaKupnaSprzedazyId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false),
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: false),
+                    Podpis = table.Column<string>(type: "TEXT", nullable: true),
+                    DataZawarciaUmowy = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    PodatnikJestSprzedajacym = table.Column<bool>(type: "INTEGER", nullable: false),
+                    Zaplacono = table.Column<bool>(type: "INTEGER", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_UmowaKupnaSprzedazies", x => x.UmowaKupnaSprzedazyId);
+                    table.ForeignKey(
+                        name: "FK_UmowaKupnaSprzedazies_Kotrahents_KotrahentID",
+                        column: x => x.KotrahentID,
+                        principalTable: "Kotrahents",
+                        principalColumn: "KotrahentID");
+                    table.ForeignKey(
+                        name: "FK_UmowaKupnaSprzedazies_Podatniks_PodatnikID",
+                        column: x => x.PodatnikID,
+                        principalTable: "Podatniks",
+                        principalColumn: "PodatnikID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "WezwanieDoZaplaties",
+                columns: table => new
+                {
+                    WezwanieDoZaplatyId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    KotrahentID = table.Column<int>(type: "INTEGER", nullable: false),
+                    DokumentID = table.Column<int>(type: "INTEGER", nullable: false),
+                    DataDokumentu = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    DataPlatnosci = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    DataWezwania = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    KontoBankoweID = table.Column<int>(type: "INTEGER", nullable: true),
+                    PodatnikID = table.Column<int>(type: "INTEGER", nullable: false),
+                    Termin = table.Column<int>(type: "INTEGER", nullable: false),
+                    Kwota = table.Column<double>(type: "decimal", nullable: false),
+                    Podpis = table.Column<string>(type: "TEXT", nullable: true),
+                    TypWezwaniaID = table.Column<int>(type: "INTEGER", nullable: false),
+                    WezwanieText = table.Column<string>(type: "TEXT", nullable: true),
+                    NumeryFaktur = table.Column<string>(type: "TEXT", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_WezwanieDoZaplaties", x => x.WezwanieDoZaplatyId);
+                    table.ForeignKey(
+                        name: "FK_WezwanieDoZaplaties_Dokuments_DokumentID",
+                        column: x => x.DokumentID,
+                        principalTable: "Dokuments",
+                        principalColumn: "DokumentID");
+                    table.ForeignKey(
+                        name: "FK_WezwanieDoZaplaties_KontoBankowes_KontoBankoweID",
+                        column: x => x.KontoBankoweID,
+                        principalTable: "KontoBankowes",
+                        principalColumn: "KontoBankoweId");
+                    table.ForeignKey(
+                        name: "FK_WezwanieDoZaplaties_Kotrahents_KotrahentID",
+                        column: x => x.KotrahentID,
+                        principalTable: "Kotrahents",
+                        principalColumn: "KotrahentID");
+                    table.ForeignKey(
+                        name: "FK_WezwanieDoZaplaties_Podatniks_PodatnikID",
+                        column: x => x.PodatnikID,
+                        principalTable: "Podatniks",
+                        principalColumn: "PodatnikID");
+                    table.ForeignKey(
+                        name: "FK_WezwanieDoZaplaties_TypWezwanias_TypWezwaniaID",
+                        column: x => x.TypWezwaniaID,
+                        principalTable: "TypWezwanias",
+                        principalColumn: "TypWezwaniaID");
+                });
+
+            migrationBuilder.CreateTable(
+                name: "PozycjaUmowies",
+                columns: table => new
+                {
+                    PozycjaUmowyId = table.Column<int>(type: "INTEGER", nullable: false)
+                        .Annotation("Sqlite:Autoincrement", true),
+                    TowarId = table.Column<int>(type: "INTEGER", nullable: false),
+                    UmowaKupnaSprzedazyId = table.Column<int>(type: "INTEGER", nullable: false),
+                    Ilosc = table.Column<int>(type: "INTEGER", nullable: false),
+                    Cena = table.Column<double>(type: "decimal", nullable: false),
+                    Suma = table.Column<double>(type: "decimal", nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_PozycjaUmowies", x => x.PozycjaUmowyId);
+                    table.ForeignKey(
+                        name: "FK_PozycjaUmowies_Towars_TowarId",
+                        column: x => x.TowarId,
+                        principalTable: "Towars",
+                        principalColumn: "TowarID");
+                    table.ForeignKey(
+                        name: "FK_PozycjaUmowies_UmowaKupnaSprzedazies_UmowaKupnaSprzedazyId",
+                        column: x => x.UmowaKupnaSprzedazyId,
+                        principalTable: "UmowaKupnaSprzedazies",
+                        principalColumn: "UmowaKupnaSprzedazyId");
+                });
+
+            migrationBuilder.CreateTable(
                 name: "CechaTowaruTowars",
                 columns: table => new
                 {
@@ -73,6 +2303,718 @@ namespace FakturaData.Migrations
                 {
                     table.PrimaryKey("PK_FakturaCyklicznaKotrahents", x => new { x.FakturaCykliczna_FakturaCyklicznaID, x.Kotrahent_KotrahentID });
                 });
+
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Appointments_KotrahentID",
+                table: "Appointments",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_CechaTowaruTowars_Towar_TowarID",
+                table: "CechaTowaruTowars",
+                column: "Towar_TowarID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DeklaracjaVIUDPozycjas_DeklaracjaVIUDId",
+                table: "DeklaracjaVIUDPozycjas",
+                column: "DeklaracjaVIUDId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DeklaracjaVIUDs_PodatnikID",
+                table: "DeklaracjaVIUDs",
+                column: "PodatnikID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentKasowies_KotrahentID",
+                table: "DokumentKasowies",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentKasowies_PodatnikID",
+                table: "DokumentKasowies",
+                column: "PodatnikID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentKasowies_TypDokumentuID",
+                table: "DokumentKasowies",
+                column: "TypDokumentuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentMags_Dokument_DokumentID",
+                table: "DokumentMags",
+                column: "Dokument_DokumentID",
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentMags_KotrahentID",
+                table: "DokumentMags",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentMags_MagazynDocelowyID",
+                table: "DokumentMags",
+                column: "MagazynDocelowyID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentMags_MagazynZrodlowyID",
+                table: "DokumentMags",
+                column: "MagazynZrodlowyID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentMags_PodatnikID",
+                table: "DokumentMags",
+                column: "PodatnikID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DokumentMags_TypDokumentuID",
+                table: "DokumentMags",
+                column: "TypDokumentuID");
+
+            migrationBuilder.CreateIndex(
+                name: "idx_dokuments_formaplatnosciid",
+                table: "Dokuments",
+                column: "FormaPlatnosciID");
+
+            migrationBuilder.CreateIndex(
+                name: "idx_dokuments_kotrahentid",
+                table: "Dokuments",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "idx_dokuments_terminzaplatyid",
+                table: "Dokuments",
+                column: "TerminZaplatyID");
+
+            migrationBuilder.CreateIndex(
+                name: "idx_dokuments_typdokumentuid",
+                table: "Dokuments",
+                column: "TypDokumentuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_FakturaCyklicznaID",
+                table: "Dokuments",
+                column: "FakturaCyklicznaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_KrajPrzeznaczeniaID",
+                table: "Dokuments",
+                column: "KrajPrzeznaczeniaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_MagazynID",
+                table: "Dokuments",
+                column: "MagazynID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_OryginalnyDokumentID",
+                table: "Dokuments",
+                column: "OryginalnyDokumentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_PodatnikID",
+                table: "Dokuments",
+                column: "PodatnikID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_RodzajTransakcjiID",
+                table: "Dokuments",
+                column: "RodzajTransakcjiID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_RodzajTransportuID",
+                table: "Dokuments",
+                column: "RodzajTransportuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_SposobRozliczeniaID",
+                table: "Dokuments",
+                column: "SposobRozliczeniaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_WalutaID",
+                table: "Dokuments",
+                column: "WalutaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_WarunekDostawyID",
+                table: "Dokuments",
+                column: "WarunekDostawyID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Dokuments_WersjaJezykowaID",
+                table: "Dokuments",
+                column: "WersjaJezykowaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_FakturaCyklicznaKotrahents_Kotrahent_KotrahentID",
+                table: "FakturaCyklicznaKotrahents",
+                column: "Kotrahent_KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_FakturaCyklicznas_FormaPlatnosciID",
+                table: "FakturaCyklicznas",
+                column: "FormaPlatnosciID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_FakturaCyklicznas_InterwalID",
+                table: "FakturaCyklicznas",
+                column: "InterwalID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_FakturaCyklicznas_KontoBankoweId",
+                table: "FakturaCyklicznas",
+                column: "KontoBankoweId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_FakturaCyklicznas_OdbiorcaDokumentuID",
+                table: "FakturaCyklicznas",
+                column: "OdbiorcaDokumentuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_FakturaCyklicznas_TypDokumentuID",
+                table: "FakturaCyklicznas",
+                column: "TypDokumentuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_FormaPlatnoscis_Kotrahent_KotrahentID",
+                table: "FormaPlatnoscis",
+                column: "Kotrahent_KotrahentID",
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_KilometrowkaWydateks_SamochodId",
+                table: "KilometrowkaWydateks",
+                column: "SamochodId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_KotrahentKontakts_KotrahentID",
+                table: "KotrahentKontakts",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_KotrahentKontakts_TypSpotkaniaID",
+                table: "KotrahentKontakts",
+                column: "TypSpotkaniaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Kotrahents_FormaPlatnosci_FormaPlatnosciID",
+                table: "Kotrahents",
+                column: "FormaPlatnosci_FormaPlatnosciID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Kotrahents_KotrahentGrupaID",
+                table: "Kotrahents",
+                column: "KotrahentGrupaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Kotrahents_PoziomCenowyID",
+                table: "Kotrahents",
+                column: "PoziomCenowyID");
+
+            migrationBuilder.CreateIndex(
+                name: "idx_ksef_invoice_id",
+                table: "KSeFInvoices",
+                column: "InvoiceIdentifier");
+
+            migrationBuilder.CreateIndex(
+                name: "idx_ksef_number",
+                table: "KSeFInvoices",
+                column: "KSeFNumber",
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "idx_ksef_status",
+                table: "KSeFInvoices",
+                column: "KSeFStatus");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaKorygujacas_DokumentId",
+                table: "NotaKorygujacas",
+                column: "DokumentId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaKorygujacas_OdbiorcaNotyKotrahent_KotrahentID",
+                table: "NotaKorygujacas",
+                column: "OdbiorcaNotyKotrahent_KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaKorygujacas_WystawcaNotyKotrahent_KotrahentID",
+                table: "NotaKorygujacas",
+                column: "WystawcaNotyKotrahent_KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaObciazeniowaPozycjas_NotaObciazeniowaId",
+                table: "NotaObciazeniowaPozycjas",
+                column: "NotaObciazeniowaId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaObciazeniowas_KontoBankoweId",
+                table: "NotaObciazeniowas",
+                column: "KontoBankoweId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaObciazeniowas_KotrahentID",
+                table: "NotaObciazeniowas",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaObciazeniowas_PodatnikID",
+                table: "NotaObciazeniowas",
+                column: "PodatnikID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaOdsetkowaPozycjas_DokumentID",
+                table: "NotaOdsetkowaPozycjas",
+                column: "DokumentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaOdsetkowaPozycjas_NotaOdsetkowaId",
+                table: "NotaOdsetkowaPozycjas",
+                column: "NotaOdsetkowaId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaOdsetkowas_KontoBankoweId",
+                table: "NotaOdsetkowas",
+                column: "KontoBankoweId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaOdsetkowas_KotrahentID",
+                table: "NotaOdsetkowas",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaOdsetkowas_PodatnikID",
+                table: "NotaOdsetkowas",
+                column: "PodatnikID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_NotaOdsetkowas_TypZobowiazaniaId",
+                table: "NotaOdsetkowas",
+                column: "TypZobowiazaniaId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Numeracjas_TypDokumentuID",
+                table: "Numeracjas",
+                column: "TypDokumentuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Numeracjas_TypNumeracjiID",
+                table: "Numeracjas",
+                column: "TypNumeracjiID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_OsobaWypelniajacaVATs_Podatnik_PodatnikID",
+                table: "OsobaWypelniajacaVATs",
+                column: "Podatnik_PodatnikID",
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Podatniks_KrajID",
+                table: "Podatniks",
+                column: "KrajID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Podatniks_OsobaWypelniajacaVAT_OsobaWypelniajacaVATID",
+                table: "Podatniks",
+                column: "OsobaWypelniajacaVAT_OsobaWypelniajacaVATID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Podatniks_RodzajPodatnikaID",
+                table: "Podatniks",
+                column: "RodzajPodatnikaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Podatniks_UrzadskarbowyID",
+                table: "Podatniks",
+                column: "UrzadskarbowyID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Podatniks_WojewodztwoID",
+                table: "Podatniks",
+                column: "WojewodztwoID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PolaczenieSklepus_ZrodloDanychID",
+                table: "PolaczenieSklepus",
+                column: "ZrodloDanychID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentuMags_DokumentMagID",
+                table: "PozycjaDokumentuMags",
+                column: "DokumentMagID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentuMags_TowarID",
+                table: "PozycjaDokumentuMags",
+                column: "TowarID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentus_DokumentID",
+                table: "PozycjaDokumentus",
+                column: "DokumentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentus_FakturaCyklicznaID",
+                table: "PozycjaDokumentus",
+                column: "FakturaCyklicznaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentus_FunduszPromocjiID",
+                table: "PozycjaDokumentus",
+                column: "FunduszPromocjiID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentus_JednostkaMiaryID",
+                table: "PozycjaDokumentus",
+                column: "JednostkaMiaryID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentus_MagazynID",
+                table: "PozycjaDokumentus",
+                column: "MagazynID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentus_OryginalnaPozycjaID",
+                table: "PozycjaDokumentus",
+                column: "OryginalnaPozycjaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentus_StawkaVATID",
+                table: "PozycjaDokumentus",
+                column: "StawkaVATID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaDokumentus_TowarID",
+                table: "PozycjaDokumentus",
+                column: "TowarID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaUmowies_TowarId",
+                table: "PozycjaUmowies",
+                column: "TowarId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PozycjaUmowies_UmowaKupnaSprzedazyId",
+                table: "PozycjaUmowies",
+                column: "UmowaKupnaSprzedazyId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_ProfilGrupaDokumentus_ProfilID",
+                table: "ProfilGrupaDokumentus",
+                column: "ProfilID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_ProfilModuls_ProfilID",
+                table: "ProfilModuls",
+                column: "ProfilID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Przejazds_SamochodId",
+                table: "Przejazds",
+                column: "SamochodId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PrzelewUS_IdentyfikatorOkresuID",
+                table: "PrzelewUS",
+                column: "IdentyfikatorOkresuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PrzelewUS_NumerRokuID",
+                table: "PrzelewUS",
+                column: "NumerRokuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PrzelewUS_RodzajPrzelewuID",
+                table: "PrzelewUS",
+                column: "RodzajPrzelewuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PrzelewUS_SymbolFormularzaID",
+                table: "PrzelewUS",
+                column: "SymbolFormularzaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PrzelewUS_TypIdentyfikatoraID",
+                table: "PrzelewUS",
+                column: "TypIdentyfikatoraID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PrzelewUS_TypPrzelewuID",
+                table: "PrzelewUS",
+                column: "TypPrzelewuID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PrzelewUS_TypWplatyZUSID",
+                table: "PrzelewUS",
+                column: "TypWplatyZUSID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PrzelewUS_TypZUSPrzelewID",
+                table: "PrzelewUS",
+                column: "TypZUSPrzelewID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_SkladkaZUS_OpcjaSkladekZUSID",
+                table: "SkladkaZUS",
+                column: "OpcjaSkladekZUSID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_StanMagazynowies_MagazynID",
+                table: "StanMagazynowies",
+                column: "MagazynID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_StanMagazynowies_TowarID",
+                table: "StanMagazynowies",
+                column: "TowarID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_StawkaVATs_RodzajStawkiVATID",
+                table: "StawkaVATs",
+                column: "RodzajStawkiVATID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_TerminZaplaties_Kotrahent_KotrahentID",
+                table: "TerminZaplaties",
+                column: "Kotrahent_KotrahentID",
+                unique: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Towars_GrupaTowarowID",
+                table: "Towars",
+                column: "GrupaTowarowID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Towars_JednostkaMiaryID",
+                table: "Towars",
+                column: "JednostkaMiaryID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Towars_StawkaVATID",
+                table: "Towars",
+                column: "StawkaVATID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_TowarTowars_Towar_TowarID1",
+                table: "TowarTowars",
+                column: "Towar_TowarID1");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_TypDokumentus_KategoriaDokumentowID",
+                table: "TypDokumentus",
+                column: "KategoriaDokumentowID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_UmowaKupnaSprzedazies_KotrahentID",
+                table: "UmowaKupnaSprzedazies",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_UmowaKupnaSprzedazies_PodatnikID",
+                table: "UmowaKupnaSprzedazies",
+                column: "PodatnikID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Uzytkowniks_ProfilID",
+                table: "Uzytkowniks",
+                column: "ProfilID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Uzytkowniks_TypUzytkownikaID",
+                table: "Uzytkowniks",
+                column: "TypUzytkownikaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_WartoscCechies_CechaTowaruID",
+                table: "WartoscCechies",
+                column: "CechaTowaruID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_WezwanieDoZaplaties_DokumentID",
+                table: "WezwanieDoZaplaties",
+                column: "DokumentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_WezwanieDoZaplaties_KontoBankoweID",
+                table: "WezwanieDoZaplaties",
+                column: "KontoBankoweID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_WezwanieDoZaplaties_KotrahentID",
+                table: "WezwanieDoZaplaties",
+                column: "KotrahentID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_WezwanieDoZaplaties_PodatnikID",
+                table: "WezwanieDoZaplaties",
+                column: "PodatnikID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_WezwanieDoZaplaties_TypWezwaniaID",
+                table: "WezwanieDoZaplaties",
+                column: "TypWezwaniaID");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_ZdarzenieGospodarczes_DokumentID",
+                table: "ZdarzenieGospodarczes",
+                column: "DokumentID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Appointments_Kotrahents_KotrahentID",
+                table: "Appointments",
+                column: "KotrahentID",
+                principalTable: "Kotrahents",
+                principalColumn: "KotrahentID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DeklaracjaVIUDPozycjas_DeklaracjaVIUDs_DeklaracjaVIUDId",
+                table: "DeklaracjaVIUDPozycjas",
+                column: "DeklaracjaVIUDId",
+                principalTable: "DeklaracjaVIUDs",
+                principalColumn: "DeklaracjaVIUDId");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DeklaracjaVIUDs_Podatniks_PodatnikID",
+                table: "DeklaracjaVIUDs",
+                column: "PodatnikID",
+                principalTable: "Podatniks",
+                principalColumn: "PodatnikID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DokumentKasowies_Kotrahents_KotrahentID",
+                table: "DokumentKasowies",
+                column: "KotrahentID",
+                principalTable: "Kotrahents",
+                principalColumn: "KotrahentID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DokumentKasowies_Podatniks_PodatnikID",
+                table: "DokumentKasowies",
+                column: "PodatnikID",
+                principalTable: "Podatniks",
+                principalColumn: "PodatnikID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DokumentMags_Dokuments_Dokument_DokumentID",
+                table: "DokumentMags",
+                column: "Dokument_DokumentID",
+                principalTable: "Dokuments",
+                principalColumn: "DokumentID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DokumentMags_Kotrahents_KotrahentID",
+                table: "DokumentMags",
+                column: "KotrahentID",
+                principalTable: "Kotrahents",
+                principalColumn: "KotrahentID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DokumentMags_Podatniks_PodatnikID",
+                table: "DokumentMags",
+                column: "PodatnikID",
+                principalTable: "Podatniks",
+                principalColumn: "PodatnikID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Dokuments_FakturaCyklicznas_FakturaCyklicznaID",
+                table: "Dokuments",
+                column: "FakturaCyklicznaID",
+                principalTable: "FakturaCyklicznas",
+                principalColumn: "FakturaCyklicznaID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Dokuments_FormaPlatnoscis_FormaPlatnosciID",
+                table: "Dokuments",
+                column: "FormaPlatnosciID",
+                principalTable: "FormaPlatnoscis",
+                principalColumn: "FormaPlatnosciID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Dokuments_Kotrahents_KotrahentID",
+                table: "Dokuments",
+                column: "KotrahentID",
+                principalTable: "Kotrahents",
+                principalColumn: "KotrahentID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Dokuments_Podatniks_PodatnikID",
+                table: "Dokuments",
+                column: "PodatnikID",
+                principalTable: "Podatniks",
+                principalColumn: "PodatnikID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Dokuments_TerminZaplaties_TerminZaplatyID",
+                table: "Dokuments",
+                column: "TerminZaplatyID",
+                principalTable: "TerminZaplaties",
+                principalColumn: "TerminZaplatyID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_FakturaCyklicznaKotrahents_FakturaCyklicznas_FakturaCykliczna_FakturaCyklicznaID",
+                table: "FakturaCyklicznaKotrahents",
+                column: "FakturaCykliczna_FakturaCyklicznaID",
+                principalTable: "FakturaCyklicznas",
+                principalColumn: "FakturaCyklicznaID",
+                onDelete: ReferentialAction.Cascade);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_FakturaCyklicznaKotrahents_Kotrahents_Kotrahent_KotrahentID",
+                table: "FakturaCyklicznaKotrahents",
+                column: "Kotrahent_KotrahentID",
+                principalTable: "Kotrahents",
+                principalColumn: "KotrahentID",
+                onDelete: ReferentialAction.Cascade);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_FakturaCyklicznas_FormaPlatnoscis_FormaPlatnosciID",
+                table: "FakturaCyklicznas",
+                column: "FormaPlatnosciID",
+                principalTable: "FormaPlatnoscis",
+                principalColumn: "FormaPlatnosciID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_FormaPlatnoscis_Kotrahents_Kotrahent_KotrahentID",
+                table: "FormaPlatnoscis",
+                column: "Kotrahent_KotrahentID",
+                principalTable: "Kotrahents",
+                principalColumn: "KotrahentID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_NotaObciazeniowaPozycjas_NotaObciazeniowas_NotaObciazeniowaId",
+                table: "NotaObciazeniowaPozycjas",
+                column: "NotaObciazeniowaId",
+                principalTable: "NotaObciazeniowas",
+                principalColumn: "NotaObciazeniowaId");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_NotaObciazeniowas_Podatniks_PodatnikID",
+                table: "NotaObciazeniowas",
+                column: "PodatnikID",
+                principalTable: "Podatniks",
+                principalColumn: "PodatnikID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_NotaOdsetkowaPozycjas_NotaOdsetkowas_NotaOdsetkowaId",
+                table: "NotaOdsetkowaPozycjas",
+                column: "NotaOdsetkowaId",
+                principalTable: "NotaOdsetkowas",
+                principalColumn: "NotaOdsetkowaId");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_NotaOdsetkowas_Podatniks_PodatnikID",
+                table: "NotaOdsetkowas",
+                column: "PodatnikID",
+                principalTable: "Podatniks",
+                principalColumn: "PodatnikID");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_OsobaWypelniajacaVATs_Podatniks_Podatnik_PodatnikID",
+                table: "OsobaWypelniajacaVATs",
+                column: "Podatnik_PodatnikID",
+                principalTable: "Podatniks",
+                principalColumn: "PodatnikID");
         }
     }
 }

@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace FakturaData.Migrations
 {
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260805083932_OsobaFizycznaKotrahent")]
     public partial class OsobaFizycznaKotrahent : Migration
     {
 

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace FakturaData.Migrations
 {
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260727061613_PodstawaZwolnieniaIP23")]
     public partial class PodstawaZwolnieniaIP23 : Migration
     {
     }

@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace FakturaData.Migrations
 {
     /// <inheritdoc />
-    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(FakturaDBContext))]
-    [Migration("20260809030847_RozbicieKontaBankowego")]
     public partial class RozbicieKontaBankowego : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
     }

@@ -1,4 +1,3 @@
-using FakturaData.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -8,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace FakturaData.Migrations
 {
-    [DbContext(typeof(FakturaDBContext))]
-    [Migration("20260806080818_VatSumaCzastkowychDokument")]
     public partial class VatSumaCzastkowychDokument : Migration
     {
         public VatSumaCzastkowychDokument() {}

@@ -1,4 +1,3 @@
-using FakturaData.Data;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Design;
 

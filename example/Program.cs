@@ -3,7 +3,16 @@
 //   dotnet run --project example -- sqlite [katalog]
 //   dotnet run --project example -- mysql "<connection string>" mariadb:10.11.6
 //   dotnet run --project example -- sqlserver "<connection string>"
+//   dotnet run --project example -- kursy 2025 01 02 "kurs średni"   (kursy NBP, bez bazy)
 using FakturaData;
+
+if (args.Length > 0 && args[0] == "kursy")
+{
+    foreach (var kurs in DataItem.GetData(args[1], args[2], args[3], args.Length > 4 ? args[4] : "kurs średni"))
+        Console.WriteLine($"{kurs.Waluta,-8} {kurs.NazwaWaluty,-25} {kurs.KursSredni ?? kurs.KursKupna ?? kurs.KursSprzedazy}");
+    Console.WriteLine(DataItem.TytulTabeli);
+    return;
+}
 
 var provider = args.Length > 0 ? args[0].ToLowerInvariant() : "sqlite";
 switch (provider)

@@ -1070,9 +1070,9 @@ namespace FakturaData
         {
             // 1)
             var wszyscy = ctx.Kotrahenci.ToList();
-            // On .NET, code page 1252 is available only after a code-pages encoding provider has
-            // been registered. Without one, this call throws and the whole integrity pass stops
-            // before anything is saved.
+            // On .NET, code page 1252 is available only after the code-pages encoding provider has
+            // been registered, so it is registered here before the lookup.
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
             var cp1252 = System.Text.Encoding.GetEncoding(1252);
             foreach (var k in wszyscy)
             {

@@ -88,4 +88,24 @@ public class NaprawyTests
         var naprawiony = nowy.Kotrahenci.Find(pierwszy.KotrahentID);
         Assert.Equal(("Kowalski & Syn", "Zakład Łódź"), (naprawiony.Name, naprawiony.City));
     }
+
+    [Fact]
+    public void UzupelnijKraje_NaIstniejacejBazieDodajeBrakujaceIPoprawiaFlageUE()
+    {
+        using var ctx = Pomoc.NowaBaza();
+        var liczba = ctx.Kraje.Count();
+        ctx.Kraje.Remove(ctx.Kraje.Single(k => k.Name == "Norwegia"));
+        var niemcy = ctx.Kraje.Single(k => k.Name == "Niemcy");
+        niemcy.CzyUE = false;
+        niemcy.SymbolISO = null;
+        ctx.SaveChanges();
+
+        FakturaDBInitializer.UzupelnijKraje(ctx);
+        FakturaDBInitializer.UzupelnijKraje(ctx);
+
+        using var nowy = FakturaDBContext.CreateNoProxies();
+        Assert.Equal(liczba, nowy.Kraje.Count());
+        Assert.Contains(nowy.Kraje, k => k.Name == "Niemcy" && k.SymbolISO == "DE" && k.CzyUE);
+        Assert.Contains(nowy.Kraje, k => k.Name == "Norwegia" && k.SymbolISO == "NO" && !k.CzyUE);
+    }
 }

@@ -42,5 +42,5 @@ public static class Pomoc
     }
 
     public static List<string> Kolumny(FakturaDBContext ctx, string tabela) =>
-        ctx.Database.SqlQueryRaw<string>($"SELECT name AS Value FROM pragma_table_info('{tabela}')").ToList();
+        ctx.Database.SqlQuery<string>($"SELECT name AS Value FROM pragma_table_info({tabela})").ToList();
 }

@@ -84,10 +84,10 @@ public class StartLokalnyTests
     /// <summary>Wiersz z samymi wymaganymi kolumnami; wymagane klucze obce wskazuja na wstawionych rodzicow.</summary>
     private static long Wstaw(FakturaDBContext ctx, string tabela)
     {
-        var fk = ctx.Database.SqlQueryRaw<string>($"SELECT \"from\" || '|' || \"table\" AS Value FROM pragma_foreign_key_list('{tabela}')")
+        var fk = ctx.Database.SqlQuery<string>($"SELECT \"from\" || '|' || \"table\" AS Value FROM pragma_foreign_key_list({tabela})")
             .ToList().Select(x => x.Split('|')).ToDictionary(x => x[0], x => x[1]);
-        var wymagane = ctx.Database.SqlQueryRaw<string>(
-            $"SELECT name || '|' || type AS Value FROM pragma_table_info('{tabela}') WHERE \"notnull\" = 1 AND pk = 0 AND dflt_value IS NULL")
+        var wymagane = ctx.Database.SqlQuery<string>(
+            $"SELECT name || '|' || type AS Value FROM pragma_table_info({tabela}) WHERE \"notnull\" = 1 AND pk = 0 AND dflt_value IS NULL")
             .Select(x => x.Split('|')).ToList();
         var wartosci = wymagane.Select(k => fk.TryGetValue(k[0], out var rodzic) ? Wstaw(ctx, rodzic) : k[1] == "TEXT" ? "2026-01-02" : (object)0).ToArray();
         ctx.Database.ExecuteSqlRaw(wymagane.Count == 0 ? $"INSERT INTO \"{tabela}\" DEFAULT VALUES"

@@ -1103,9 +1103,16 @@ namespace FakturaData
                 var keepId = grupa.Min(k => k.KotrahentID);
                 foreach (var dup in grupa.Where(k => k.KotrahentID != keepId).ToList())
                 {
-                    // One query is run per duplicate. Only Dokument is checked, so a duplicate
-                    // referenced from other tables can still be removed here.
-                    if (ctx.Dokumenty.Any(d => d.KotrahentID == dup.KotrahentID)) continue;
+                    // One query is run per referencing table. A duplicate still referenced by a
+                    // document, note, contract, call for payment, contact, appointment or recurring
+                    // invoice is kept.
+                    var id = dup.KotrahentID;
+                    if (ctx.Dokumenty.Any(d => d.KotrahentID == id) || ctx.DokumentyMag.Any(d => d.KotrahentID == id)
+                        || ctx.DokumentyKasowe.Any(d => d.KotrahentID == id) || ctx.NotyObciazeniowe.Any(n => n.KotrahentID == id)
+                        || ctx.NotyOdsetkowe.Any(n => n.KotrahentID == id) || ctx.UmowyKupnaSprzedazy.Any(u => u.KotrahentID == id)
+                        || ctx.WezwaniaDoZaplaty.Any(w => w.KotrahentID == id) || ctx.KotrahentKontakty.Any(k => k.KotrahentID == id)
+                        || ctx.Appointments.Any(a => a.KotrahentID == id) || ctx.FakturyCykliczne.Any(f => f.Kotrahenci.Any(k => k.KotrahentID == id))
+                        || ctx.NotyKorygujace.Any(n => n.WystawcaNotyKotrahent.KotrahentID == id || n.OdbiorcaNotyKotrahent.KotrahentID == id)) continue;
                     ctx.Kotrahenci.Remove(dup);
                     zmergowano++;
                 }

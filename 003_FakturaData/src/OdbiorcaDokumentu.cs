@@ -7,7 +7,7 @@ namespace FakturaData
     /// <summary>
     /// Document recipient or signer, with an optional stamp image.
     /// </summary>
-    public class OdbiorcaDokumentu
+    public class OdbiorcaDokumentu : System.ComponentModel.IDataErrorInfo
     {
         public int OdbiorcaDokumentuID { get; set; }
         public string Name { get; set; }

@@ -56,6 +56,8 @@ public class DaneIEncjeTests
         u.Name = "Jan Nowak";
         Assert.Null(u["Name"]);
         Assert.Null(u.Error);
+        var odbiorca = new OdbiorcaDokumentu() as System.ComponentModel.IDataErrorInfo;
+        Assert.Equal("Proszę podać imię (nazwę).", odbiorca?["Name"]);
     }
 
     [Fact]

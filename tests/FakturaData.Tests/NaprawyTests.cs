@@ -75,16 +75,21 @@ public class NaprawyTests
         var pierwszy = new Kotrahent { Name = "Kowalski &amp; Syn", Adress = "Długa 1", City = zepsuty };
         var duplikat = new Kotrahent { Name = "KOWALSKI & SYN ", Adress = "długa 1" };
         var zDokumentem = new Kotrahent { Name = "Kowalski & Syn", Adress = "Długa 1" };
-        ctx.Kotrahenci.AddRange(pierwszy, duplikat, zDokumentem);
+        var zMagazynowym = new Kotrahent { Name = "Kowalski & Syn", Adress = "Długa 1" };
+        var zNota = new Kotrahent { Name = "Kowalski & Syn", Adress = "Długa 1" };
+        ctx.Kotrahenci.AddRange(pierwszy, duplikat, zDokumentem, zMagazynowym, zNota);
         ctx.SaveChanges();
-        ctx.Dokumenty.Add(new Dokument { TypDokumentuID = ctx.TypyDokumentow.First().TypDokumentuID, KotrahentID = zDokumentem.KotrahentID, NazwaNabywcy = "x" });
+        var typ = ctx.TypyDokumentow.First().TypDokumentuID;
+        ctx.Dokumenty.Add(new Dokument { TypDokumentuID = typ, KotrahentID = zDokumentem.KotrahentID, NazwaNabywcy = "x" });
+        ctx.DokumentyMag.Add(new DokumentMag { TypDokumentuID = typ, KotrahentID = zMagazynowym.KotrahentID });
+        ctx.NotyKorygujace.Add(new NotaKorygujaca { NumerNoty = "1", OdbiorcaNotyKotrahent = zNota });
         ctx.SaveChanges();
 
         FakturaDBContext.EnsureKotrahentDataIntegrity(ctx);
 
         using var nowy = FakturaDBContext.CreateNoProxies();
         Assert.Null(nowy.Kotrahenci.Find(duplikat.KotrahentID));
-        Assert.NotNull(nowy.Kotrahenci.Find(zDokumentem.KotrahentID));
+        Assert.All(new[] { zDokumentem, zMagazynowym, zNota }, k => Assert.NotNull(nowy.Kotrahenci.Find(k.KotrahentID)));
         var naprawiony = nowy.Kotrahenci.Find(pierwszy.KotrahentID);
         Assert.Equal(("Kowalski & Syn", "Zakład Łódź"), (naprawiony.Name, naprawiony.City));
     }

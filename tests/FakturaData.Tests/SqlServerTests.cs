@@ -37,6 +37,7 @@ public class SqlServerTests
             Assert.Equal(14, migracje.Count);
             Assert.StartsWith("20260722", migracje[0]);
             Assert.All(migracje, id => Assert.Contains($"N'{id}'", skrypt));
+            Assert.Contains("ALTER TABLE [Towars] ADD [CenaZakupuBrutto] decimal(18,4) NULL;", skrypt);
             Assert.Matches(@"CONSTRAINT \[FK_HistoriaWysylkiWindykacyjnejs_Dokuments_DokumentID\] FOREIGN KEY \(\[DokumentID\]\) REFERENCES \[Dokuments\] \(\[DokumentID\]\) ON DELETE CASCADE", skrypt);
         }
         finally

@@ -129,7 +129,7 @@ namespace FakturaData
         public DbSet<KilometrowkaWydatek> Wydatki { get; set; }
         public DbSet<Przejazd> Przejazdy { get; set; }
 
-        // Słowniki VII.0.1
+        // Słowniki
         public DbSet<TypZobowiazania> TypyZobowiazania { get; set; }
         public DbSet<SymbolFormularza> SymboleFormularza { get; set; }
         public DbSet<TypIdentyfikatora> TypyIdentyfikatora { get; set; }
@@ -141,18 +141,18 @@ namespace FakturaData
         public DbSet<Appointment> Appointments { get; set; }
         public DbSet<AppointmentBase>? AppointmentsBase { get; set; }
 
-        // VII.4a – uwagi na dokumencie
+        // Uwagi na dokumencie
         public DbSet<Uwagi> UwagiDokumentow { get; set; }
-        // VII.4a – dodatkowe teksty na wydruku
+        // Dodatkowe teksty na wydruku
         public DbSet<DodatkowyTekst> DodatkoweTeksty { get; set; }
 
-        // VII.4a – szablony e-maili
+        // Szablony e-maili
         public DbSet<SzablonEmail> SzablonyEmail { get; set; }
 
-        // VII.4a – uproszczony rejestr sprzedaży
+        // Uproszczony rejestr sprzedaży
         public DbSet<UproszczonyRejestrSprzedazy> UproszczoneRejestrySprzedazy { get; set; }
 
-        // VII.4a – odbiorcy dokumentu
+        // Odbiorcy dokumentu
         public DbSet<OdbiorcaDokumentu> OdbiorcyDokumentu { get; set; }
 
         // Faktury cykliczne
@@ -163,20 +163,20 @@ namespace FakturaData
         public DbSet<AllegroUzytkownik> AllegroUzytkownicy { get; set; }
         public DbSet<PolaczenieSklepu> PolaczeniaSklepow { get; set; }
 
-        // VII.1.b – źródła danych
+        // Źródła danych
         public DbSet<ZrodloDanych> ZrodlaDanych { get; set; }
 
-        // VII.3.a-7 – operatorzy programu (login/hasło/typ/profil)
+        // Operatorzy programu (login/hasło/typ/profil)
         public DbSet<Uzytkownik> Uzytkownicy { get; set; }
         public DbSet<TypUzytkownika> TypyUzytkownikow { get; set; }
         public DbSet<Profil> Profile { get; set; }
         public DbSet<ProfilModul> ProfileModuly { get; set; }
         public DbSet<ProfilGrupaDokumentu> ProfilGrupyDokumentow { get; set; }
 
-        // VII.3.a-8 – koperty
+        // Koperty
         public DbSet<Koperta> Koperty { get; set; }
 
-        // VII.3.a-9 – rozmiary czcionek
+        // Rozmiary czcionek
         public DbSet<RozmiarCzcionki> RozmiaryCzcionek { get; set; }
 
         // Logi
@@ -222,7 +222,7 @@ namespace FakturaData
         // Cenniki: poziomy cenowe towarów
         public DbSet<PoziomCenowy> PoziomyCenowe { get; set; }
 
-        // VII.4a-18 – cechy towarów oraz ich wartości.
+        // Cechy towarów oraz ich wartości.
         public DbSet<CechaTowaru> CechyTowarow { get; set; }
         public DbSet<WartoscCechy> WartosciCechy { get; set; }
 
@@ -539,7 +539,7 @@ namespace FakturaData
             return base.SaveChangesAsync(cancellationToken);
         }
 
-        // ------------------ VII.3.a-7 Edycja operatorów - uprawnienia ----
+        // ------------------ Edycja operatorów - uprawnienia ----
         // Zwraca ID uzytkownika zalogowanego (zeby zapisac w dokumencie kto go tworzyl) lub NULL.
         public static Func<int?>? AktualnyUzytkownikProvider { get; set; }
 
@@ -565,7 +565,7 @@ namespace FakturaData
             }
         }
 
-        // ------------------ VII.3.a-3 - walidacja encji przed zapisem ----
+        // ------------------ Walidacja encji przed zapisem ----
         // Bledy walidacji dodanych i zmienionych encji zbierane w jeden wyjatek.
         private void WalidujEncje()
         {
@@ -589,7 +589,7 @@ namespace FakturaData
             if (bledy != null) throw new FakturaValidationException(bledy);
         }
 
-        // ------------------ VII.3.a-7a - hash hasła operatora ----
+        // ------------------ Hash hasła operatora ----
         // Przy zapisie hasła jeszcze nie zahashowane sa hashowane.
         private void UzupelnijHashHasel()
         {
@@ -820,7 +820,7 @@ namespace FakturaData
         }
 
         /// <summary>
-        /// VII.3.a-7 - szczegolowe uprawnienia: seeduje wbudowane profile (admin/ksiegowa/pracownik)
+        /// Szczegolowe uprawnienia: seeduje wbudowane profile (admin/ksiegowa/pracownik)
         /// oraz brakujace pary profil/modul i profil/grupa dokumentow.
         /// </summary>
         public static void EnsureProfileUprawnien(FakturaDBContext ctx)
@@ -889,7 +889,7 @@ namespace FakturaData
         }
 
         /// <summary>
-        /// VII.4d – seed szablonów e-maili.
+        /// Seed szablonów e-maili.
         /// Idempotentny – tworzy rekord tylko dla typów, dla których nie istnieje żaden szablon w bazie.
         /// Symbole zastępcze: $NUMER_DOK, $NUMER_FAKTURY, $NAZWA_DOK,
         /// $DATA_WYSTAWIENIA, $KWOTA_DO_ZAPLATY, $TERMIN_PLATNOSCI, $SPOSOB_PLATNOSCI, $KONTO_NR,

@@ -638,13 +638,13 @@ namespace FakturaData
             foreach (var entry in ChangeTracker.Entries<DokumentMag>())
             {
                 if (entry.State != EntityState.Added && entry.State != EntityState.Modified) continue;
-                var dmz = entry.Entity;
+                var dok = entry.Entity;
                 // A name already set is never overwritten, even when the counterparty changes
                 // later. The snapshot is taken once.
-                if (!string.IsNullOrEmpty(dmz.NazwaKontrahentaMag)) continue;
-                var kon = dmz.Kotrahent;
-                if (kon == null && dmz.KotrahentID != 0) kon = Kotrahenci.Find(dmz.KotrahentID);
-                if (kon != null) dmz.NazwaKontrahentaMag = kon.Name;
+                if (!string.IsNullOrEmpty(dok.NazwaKontrahentaMag)) continue;
+                var kon = dok.Kotrahent;
+                if (kon == null && dok.KotrahentID != 0) kon = Kotrahenci.Find(dok.KotrahentID);
+                if (kon != null) dok.NazwaKontrahentaMag = kon.Name;
             }
         }
 
@@ -710,27 +710,27 @@ namespace FakturaData
             foreach (var entry in ChangeTracker.Entries<Dokument>())
             {
                 if (entry.State != EntityState.Added && entry.State != EntityState.Modified) continue;
-                var dr = entry.Entity;
+                var dok = entry.Entity;
                 // An empty buyer name is the trigger for the snapshot. Once it is set, later
                 // changes to the counterparty do not reach this document.
-                if (!string.IsNullOrEmpty(dr.NazwaNabywcy)) continue;  // już wypelniony
-                var kon = dr.Kotrahent;
-                if (kon == null && dr.KotrahentID != null && dr.KotrahentID != 0)
-                    kon = Kotrahenci.Find(dr.KotrahentID.Value);
+                if (!string.IsNullOrEmpty(dok.NazwaNabywcy)) continue;  // już wypelniony
+                var kon = dok.Kotrahent;
+                if (kon == null && dok.KotrahentID != null && dok.KotrahentID != 0)
+                    kon = Kotrahenci.Find(dok.KotrahentID.Value);
                 // With no counterparty, the buyer fields stay empty and the document is still
                 // saved.
                 if (kon == null) continue;
-                dr.NazwaNabywcy = kon.Name;
-                dr.AdresNabywcy = kon.Adress;
-                dr.NIPNabywcy = kon.NIP;
-                dr.KodNabywcy = kon.Code;
-                dr.MiejscowoscNabywcy = kon.City;
-                dr.RegonNabywcy = kon.Regon;
-                dr.TelefonNabywcy = kon.Phone;
-                dr.FaksNabywcy = kon.Faks;
-                dr.EmailNabywcy = kon.Email;
-                dr.WWWNabywcy = kon.WWW;
-                dr.SymbolNabywcy = kon.Symbol;
+                dok.NazwaNabywcy = kon.Name;
+                dok.AdresNabywcy = kon.Adress;
+                dok.NIPNabywcy = kon.NIP;
+                dok.KodNabywcy = kon.Code;
+                dok.MiejscowoscNabywcy = kon.City;
+                dok.RegonNabywcy = kon.Regon;
+                dok.TelefonNabywcy = kon.Phone;
+                dok.FaksNabywcy = kon.Faks;
+                dok.EmailNabywcy = kon.Email;
+                dok.WWWNabywcy = kon.WWW;
+                dok.SymbolNabywcy = kon.Symbol;
             }
         }
 
@@ -825,7 +825,7 @@ namespace FakturaData
         /// </summary>
         public static void EnsureProfileUprawnien(FakturaDBContext ctx)
         {
-            var buildin = new[]
+            var wbudowane = new[]
             {
                 ("Administrator", true),
                 ("Księgowa", false),
@@ -834,7 +834,7 @@ namespace FakturaData
             // Profiles are matched by exact name, with case mattering. A renamed built-in profile
             // gets created again under its original name.
             var existingProfiles = new HashSet<string>(ctx.Profile.Select(p => p.Name!).ToList());
-            foreach (var (name, admin) in buildin)
+            foreach (var (name, admin) in wbudowane)
                 if (!existingProfiles.Contains(name))
                     ctx.Profile.Add(new Profil { Name = name, CzyAdministrator = admin, CzySystemowy = true });
             // The save comes first, so new profiles have their ProfilID before the module and
@@ -867,7 +867,7 @@ namespace FakturaData
                 var istniejaceGrupy = ctx.ProfilGrupyDokumentow.Select(g => new { g.ProfilID, g.Grupa }).ToList()
                     .Select(g => (g.ProfilID, (int)g.Grupa)).ToHashSet();
                 foreach (var pr in profile)
-                    for (int g = 1; g <= 7; g++)
+                    for (int g = 1; g <= (int)GrupaDokumentow.Zakupy; g++)
                         if (!istniejaceGrupy.Contains((pr.ProfilID, g)))
                             ctx.ProfilGrupyDokumentow.Add(new ProfilGrupaDokumentu { ProfilID = pr.ProfilID, Grupa = (GrupaDokumentow)g, Wystawianie = true, Edycja = true, Usuwanie = true });
             }
@@ -899,11 +899,11 @@ namespace FakturaData
         {
             // A template is added only for types that have no template at all. Editing or renaming
             // an existing one never brings the default back.
-            var typyJestNie = ctx.SzablonyEmail.Select(s => s.Typ).Distinct().ToList();
+            var istniejaceTypy = ctx.SzablonyEmail.Select(s => s.Typ).Distinct().ToList();
             bool zmiana = false;
             void Dosiej(SzablonEmailTyp typ, string temat, string tresc)
             {
-                if (typyJestNie.Contains(typ)) return;
+                if (istniejaceTypy.Contains(typ)) return;
                 ctx.SzablonyEmail.Add(new SzablonEmail { Typ = typ, Temat = temat, Tresc = tresc });
                 zmiana = true;
             }
@@ -987,15 +987,15 @@ namespace FakturaData
 
             // If the purchase category is missing, types are left without it, and no error is
             // raised.
-            var kategoriaZ = ctx.KategorieDokumentow.FirstOrDefault(k => k.KategorieDokumentowEnum == KategorieDokumentowEnum.DokumentyZakupowe);
-            if (kategoriaZ != null)
+            var kategoriaZakupowa = ctx.KategorieDokumentow.FirstOrDefault(k => k.KategorieDokumentowEnum == KategorieDokumentowEnum.DokumentyZakupowe);
+            if (kategoriaZakupowa != null)
             {
                 foreach (var td in ctx.TypyDokumentow.ToList())
                 {
                     if (td.TypyDokumentowEnum == TypyDokumentowEnum.FRR || td.TypyDokumentowEnum == TypyDokumentowEnum.DowodWewnetrzny)
                     {
-                        if (td.KategoriaDokumentowID != kategoriaZ.KategoriaDokumentowID)
-                        { td.KategoriaDokumentowID = kategoriaZ.KategoriaDokumentowID; changed = true; }
+                        if (td.KategoriaDokumentowID != kategoriaZakupowa.KategoriaDokumentowID)
+                        { td.KategoriaDokumentowID = kategoriaZakupowa.KategoriaDokumentowID; changed = true; }
                     }
                 }
             }
@@ -1049,9 +1049,9 @@ namespace FakturaData
             int defTypNum = ctx.TypyNumeracji.OrderBy(x => x.TypNumeracjiID).Select(x => x.TypNumeracjiID).FirstOrDefault();
             if (defTypNum <= 0) return; // brak słownika TypyNumeracji
 
-            foreach (var dwyj in wymagane)
+            foreach (var docType in wymagane)
             {
-                var typ = ctx.TypyDokumentow.FirstOrDefault(x => x.TypyDokumentowEnum == dwyj.EnumTyp);
+                var typ = ctx.TypyDokumentow.FirstOrDefault(x => x.TypyDokumentowEnum == docType.EnumTyp);
                 if (typ == null) continue;
                 // Only types with no numbering at all get one. New numbering starts at 1 with auto
                 // numbering on.
@@ -1095,7 +1095,6 @@ namespace FakturaData
                 .Where(g => g.Count() > 1)
                 .ToList();
 
-            int zmergowano = 0;
             foreach (var grupa in potencjalne)
             {
                 // The survivor in each group is the lowest KotrahentID. Duplicates that still have
@@ -1114,11 +1113,9 @@ namespace FakturaData
                         || ctx.Appointments.Any(a => a.KotrahentID == id) || ctx.FakturyCykliczne.Any(f => f.Kotrahenci.Any(k => k.KotrahentID == id))
                         || ctx.NotyKorygujace.Any(n => n.WystawcaNotyKotrahent.KotrahentID == id || n.OdbiorcaNotyKotrahent.KotrahentID == id)) continue;
                     ctx.Kotrahenci.Remove(dup);
-                    zmergowano++;
                 }
             }
-            // The removal count is not returned or logged. SaveChanges runs even when nothing was
-            // removed.
+            // SaveChanges runs even when nothing was removed.
             ctx.SaveChanges();
         }
 

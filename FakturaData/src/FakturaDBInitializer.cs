@@ -19,8 +19,6 @@ namespace FakturaData
             System.IO.BinaryReader reader = new System.IO.BinaryReader(stream);
             byte[] photo = reader.ReadBytes((int)stream.Length);
             reader.Close();
-            reader.Close();
-            reader.Close();
             stream.Close();
             return photo;
         }
@@ -406,7 +404,7 @@ namespace FakturaData
             typyDokumentow.Add(new TypDokumentu { Name = "Zlecenie wewnętrzne", TypyDokumentowEnum = TypyDokumentowEnum.ZlecenieWewnetrzne, KategoriaDokumentowID = 5 });
             typyDokumentow.Add(new TypDokumentu { Name = "Oferta", TypyDokumentowEnum = TypyDokumentowEnum.Oferta, KategoriaDokumentowID = 5 });
 
-            typyDokumentow.ForEach(typy => context.TypyDokumentow.Add(typy));
+            typyDokumentow.ForEach(typ => context.TypyDokumentow.Add(typ));
             context.SaveChanges();
 
             // This is read back after SaveChanges, so every entry carries its database key. The
@@ -469,14 +467,13 @@ namespace FakturaData
             rodzajeStawekVAT.Add(new RodzajStawkiVAT { Name = "Odwrotne obciążenie" });
             // Kept with an empty name. The 5% rate below is linked to it.
             rodzajeStawekVAT.Add(new RodzajStawkiVAT { Name = "" });
-            rodzajeStawekVAT.ForEach(stawkiVat => context.RodzajeStawekVAT.Add(stawkiVat));
+            rodzajeStawekVAT.ForEach(rodzaj => context.RodzajeStawekVAT.Add(rodzaj));
             context.SaveChanges();
-            var stawkiVatDb = context.RodzajeStawekVAT;
             // ToDictionary keys the rates by name. It throws if two kinds share a name, and each
             // lookup below throws KeyNotFoundException if a name here is edited without editing
             // the matching key. The lookup keys must match the names added above exactly,
             // character for character.
-            var rodzajeStawekVATDB = stawkiVatDb.ToDictionary(c => c.Name, c => c.RodzajStawkiVATID);
+            var rodzajeStawekVATDB = context.RodzajeStawekVAT.ToDictionary(c => c.Name, c => c.RodzajStawkiVATID);
 
             var stawkivat = new List<StawkaVAT>();
             stawkivat.Add(new StawkaVAT { Name = "23%", Wartosc = 23, RodzajStawkiVATID = rodzajeStawekVATDB["Stawka podstawowa"] });
@@ -485,12 +482,11 @@ namespace FakturaData
             stawkivat.Add(new StawkaVAT { Name = "3%", Wartosc = 3, RodzajStawkiVATID = rodzajeStawekVATDB["Stawka obniżona"] });
             stawkivat.Add(new StawkaVAT { Name = "0%", Wartosc = 0, RodzajStawkiVATID = rodzajeStawekVATDB["Stawka zerowa"] });
             stawkivat.Add(new StawkaVAT { Name = "zw.", Wartosc = 0, RodzajStawkiVATID = rodzajeStawekVATDB["Stawka zwolniona"] });
-            stawkivat.ForEach(stawkiVat => context.StawkiVAT.Add(stawkiVat));
+            stawkivat.ForEach(stawka => context.StawkiVAT.Add(stawka));
             context.SaveChanges();
-            var stawkiVatMethod = context.StawkiVAT;
             // Built for the same name-to-key lookup as the others. Duplicate rate names would make
             // ToDictionary throw.
-            var stawkiVatDB = stawkiVatMethod.ToDictionary(c => c.Name, c => c.StawkaVATID);
+            var stawkiVatDB = context.StawkiVAT.ToDictionary(c => c.Name, c => c.StawkaVATID);
 
             var formPlatnosci = new List<FormaPlatnosci>();
             formPlatnosci.Add(new FormaPlatnosci { Name = "Gotówka" });
@@ -504,12 +500,11 @@ namespace FakturaData
             formPlatnosci.Add(new FormaPlatnosci { Name = "Wekslem" });
             formPlatnosci.Add(new FormaPlatnosci { Name = "Zapłacono przelewem" });
             formPlatnosci.Add(new FormaPlatnosci { Name = "Płatność online PayU" });
-            formPlatnosci.ForEach(formyPlatnosci => context.FormyPlatnosci.Add(formyPlatnosci));
+            formPlatnosci.ForEach(forma => context.FormyPlatnosci.Add(forma));
             context.SaveChanges();
-            var plat = context.FormyPlatnosci;
             // Name-to-key map used by the sample contractors below. A contractor that names a
             // payment method not in this list fails with KeyNotFoundException.
-            var platDB = plat.ToDictionary(c => c.Name, c => c.FormaPlatnosciID);
+            var platDB = context.FormyPlatnosci.ToDictionary(c => c.Name, c => c.FormaPlatnosciID);
 
             var grKont = new List<KotrahentGrupa>();
             grKont.Add(new KotrahentGrupa { Name = "Dostawcy" });
@@ -519,10 +514,9 @@ namespace FakturaData
 
             grKont.ForEach(grupa => context.GrupyKotrahentow.Add(grupa));
             context.SaveChanges();
-            var grup = context.GrupyKotrahentow;
             // The sample contractors look up their group here by exact name, so renaming
             // "Dostawcy", "Odbiorcy" or "Dystrybutorzy" means changing those lookups too.
-            var grupaKonDB = grup.ToDictionary(c => c.Name, c => c.KotrahentGrupaID);
+            var grupaKonDB = context.GrupyKotrahentow.ToDictionary(c => c.Name, c => c.KotrahentGrupaID);
 
             var jednostki = new List<JednostkaMiary>();
             foreach (var name in SlownikiDomyslne.JednostkiMiary)
@@ -531,10 +525,9 @@ namespace FakturaData
             }
             jednostki.ForEach(jednostka => context.JednostkiMiary.Add(jednostka));
             context.SaveChanges();
-            var jedn = context.JednostkiMiary;
             // The list comes from SlownikiDomyslne.JednostkiMiary. A repeated name there makes
             // this ToDictionary throw.
-            var jednMiaryDB = jedn.ToDictionary(c => c.Name, c => c.JednostkaMiaryID);
+            var jednMiaryDB = context.JednostkiMiary.ToDictionary(c => c.Name, c => c.JednostkaMiaryID);
 
             var grupyTowarow = new List<GrupaTowarow>();
             grupyTowarow.Add(new GrupaTowarow { Name = "1" });
@@ -543,21 +536,19 @@ namespace FakturaData
             grupyTowarow.Add(new GrupaTowarow { Name = "Inne" });
             grupyTowarow.ForEach(grupa => context.GrupyTowarow.Add(grupa));
             context.SaveChanges();
-            var grupaTow = context.GrupyTowarow;
-            var grupaTowarowDB = grupaTow.ToDictionary(c => c.Name, c => c.GrupaTowarowID);
+            var grupaTowarowDB = context.GrupyTowarow.ToDictionary(c => c.Name, c => c.GrupaTowarowID);
 
             var magazyny = new List<Magazyn>();
             magazyny.Add(new Magazyn { Name = "Glówny" });
             magazyny.Add(new Magazyn { Name = "Inny" });
             magazyny.ForEach(magazyn => context.Magazyny.Add(magazyn));
             context.SaveChanges();
-            var magazyn = context.Magazyny;
             // Names must stay distinct for this ToDictionary. Note that "Glówny" is spelled with a
             // plain o, so any lookup must use that exact spelling.
-            var magazynDB = magazyn.ToDictionary(c => c.Name, c => c.MagazynID);
+            var magazynDB = context.Magazyny.ToDictionary(c => c.Name, c => c.MagazynID);
 
             var kontrahenci = new List<Kotrahent>();
-            Kotrahent kotrd = new Kotrahent()
+            Kotrahent dostawca = new Kotrahent()
             {
                 Symbol = "1234",
                 Name = "Jan Nowak",
@@ -575,8 +566,8 @@ namespace FakturaData
                 PoziomCenowyID = 1
             };
 
-            kontrahenci.Add(kotrd);
-            var dostawca = new Kotrahent()
+            kontrahenci.Add(dostawca);
+            var odbiorca = new Kotrahent()
             {
                 Symbol = "4567",
                 Name = "Jan Nowak odbiorca",
@@ -593,7 +584,7 @@ namespace FakturaData
                 FormaPlatnosciID = platDB["Gotówka"],
                 PoziomCenowyID = 1
             };
-            kontrahenci.Add(dostawca);
+            kontrahenci.Add(odbiorca);
             var dystrybutor = new Kotrahent()
             {
                 Symbol = "6789",
@@ -620,10 +611,9 @@ namespace FakturaData
             // added above ("NR/ROK" with a four-digit year), starts at 1, and is set to
             // auto-number. A document type added above therefore gets a numbering automatically,
             // because this loop covers every saved type.
-            foreach (var typy in allTypyDokumentow)
+            foreach (var typ in allTypyDokumentow)
             {
-                Numeracja number = new Numeracja { TypDokumentuID = typy.TypDokumentuID, TypNumeracjiID = 1, NumeracjaOD = 1, isAutoNumeracja = true };
-                context.Numeracje.Add(number);
+                context.Numeracje.Add(new Numeracja { TypDokumentuID = typ.TypDokumentuID, TypNumeracjiID = 1, NumeracjaOD = 1, isAutoNumeracja = true });
 
             }
             context.SaveChanges();
@@ -644,7 +634,7 @@ namespace FakturaData
             sposoby.Add(new SposobRozliczenia { Name = "MK – faktury wystawione przez podatnika będącego dostawcą lub usługodawcą, który wybrał metodę kasową rozliczeń" });
             sposoby.Add(new SposobRozliczenia { Name = "IMP – podatek naliczony z tytułu importu towarów, w tym importu towarów rozliczanego zgodnie z art. 33a ustawy" });
 
-            sposoby.ForEach(typy => context.SposobyRozliczenia.Add(typy));
+            sposoby.ForEach(sposob => context.SposobyRozliczenia.Add(sposob));
             context.SaveChanges();
 
             var interwaly = new List<Interwal>();
@@ -668,7 +658,7 @@ namespace FakturaData
             typyZobowiazania.Add(new TypZobowiazania { Name = "Podatkowe", Wartosc = 14 });
             typyZobowiazania.Add(new TypZobowiazania { Name = "Gospodarcze", Wartosc = 11.5 });
             typyZobowiazania.Add(new TypZobowiazania { Name = "Umowne", Wartosc = 15 });
-            typyZobowiazania.ForEach(typy => context.TypyZobowiazania.Add(typy));
+            typyZobowiazania.ForEach(typ => context.TypyZobowiazania.Add(typ));
             context.SaveChanges();
 
             var symboleFormularza = new List<SymbolFormularza>();
@@ -700,7 +690,7 @@ namespace FakturaData
             symboleFormularza.Add(new SymbolFormularza { Symbol = "VAT", Opis = "decyzja w sprawie VAT", FullName = "VAT: decyzja w sprawie VAT" });
             symboleFormularza.Add(new SymbolFormularza { Symbol = "VAT7", Opis = "miesięczna deklaracja VAT", FullName = "VAT7: miesięczna deklaracja VAT" });
 
-            symboleFormularza.ForEach(typy => context.SymboleFormularza.Add(typy));
+            symboleFormularza.ForEach(symbol => context.SymboleFormularza.Add(symbol));
             context.SaveChanges();
 
             var identyfikatory = new List<TypIdentyfikatora>();
@@ -709,7 +699,7 @@ namespace FakturaData
             identyfikatory.Add(new TypIdentyfikatora { Symbol = "P", Opis = "PESEL", FullName = "P - PESEL" });
             identyfikatory.Add(new TypIdentyfikatora { Symbol = "1", Opis = "Dowód osobisty", FullName = "1 - Dowód osobisty" });
             identyfikatory.Add(new TypIdentyfikatora { Symbol = "2", Opis = "Paszport", FullName = "2 - Paszport" });
-            identyfikatory.ForEach(typy => context.TypyIdentyfikatora.Add(typy));
+            identyfikatory.ForEach(typ => context.TypyIdentyfikatora.Add(typ));
             context.SaveChanges();
 
             var typyPrzelewu = new List<TypPrzelewu>();
@@ -717,7 +707,7 @@ namespace FakturaData
             typyPrzelewu.Add(new TypPrzelewu { Name = "Przelew" });
             typyPrzelewu.Add(new TypPrzelewu { Name = "nie określaj" });
 
-            typyPrzelewu.ForEach(typy => context.TypyPrzelewow.Add(typy));
+            typyPrzelewu.ForEach(typ => context.TypyPrzelewow.Add(typ));
             context.SaveChanges();
 
             var identyfikatoryOkresu = new List<IdentyfikatorOkresu>();
@@ -740,7 +730,7 @@ namespace FakturaData
             identyfikatoryOkresu.Add(new IdentyfikatorOkresu { Symbol = "M", Numer = "12", Opis = "miesiąc roku - grudzień", FullName = "M12: miesiąc roku - grudzień" });
 
 
-            identyfikatoryOkresu.ForEach(typy => context.IdentyfikatoryOkresu.Add(typy));
+            identyfikatoryOkresu.ForEach(identyfikator => context.IdentyfikatoryOkresu.Add(identyfikator));
             context.SaveChanges();
 
 
@@ -751,7 +741,7 @@ namespace FakturaData
             numeryRoku.Add(new NumerRoku { Symbol = "16", Name = "2016" });
             numeryRoku.Add(new NumerRoku { Symbol = "17", Name = "2017" });
 
-            numeryRoku.ForEach(typy => context.NumeryRokow.Add(typy));
+            numeryRoku.ForEach(numer => context.NumeryRokow.Add(numer));
             context.SaveChanges();
 
             var rodzajePrzelewow = new List<RodzajPrzelewu>();
@@ -759,19 +749,19 @@ namespace FakturaData
             rodzajePrzelewow.Add(new RodzajPrzelewu { Name = "Przelew do US", RodzajPrzelewuEnum = RodzajPrzelewuEnum.US });
             rodzajePrzelewow.Add(new RodzajPrzelewu { Name = "Przelew do ZUS", RodzajPrzelewuEnum = RodzajPrzelewuEnum.ZUS });
 
-            rodzajePrzelewow.ForEach(typy => context.RodzajePrzelewow.Add(typy));
+            rodzajePrzelewow.ForEach(rodzaj => context.RodzajePrzelewow.Add(rodzaj));
             context.SaveChanges();
 
             // The lists from the bundled spreadsheets come last. Each helper saves its own rows,
             // so a missing or malformed file stops the seed only after everything above has
             // already been committed.
             UzupelnijUrzedySkarbowe(context);
-            UzuzpelnijKrajePrzeznaczenia(context);
-            UzuzpelnijWarunkiDostawy(context);
-            UzuzpelnijRodzajeTransportu(context);
-            UzuzpelnijRodzajeTransakcji(context);
-            UzupełnijTlumaczenia(context);
-            UzupełnijKodyPocztowe(context);
+            UzupelnijKrajePrzeznaczenia(context);
+            UzupelnijWarunkiDostawy(context);
+            UzupelnijRodzajeTransportu(context);
+            UzupelnijRodzajeTransakcji(context);
+            UzupelnijTlumaczenia(context);
+            UzupelnijKodyPocztowe(context);
 
             // Permission profiles are created after all lists exist.
             FakturaDBContext.EnsureProfileUprawnien(context);
@@ -782,9 +772,9 @@ namespace FakturaData
         {
             // The path is relative, so it resolves against the process's current directory, not
             // the application folder used by UzupelnijKraje.
-            var dataSet = DaneHelper.GetDataFromExcel(@"XLS\Urzedy.xls");
+            var tabela = DaneHelper.GetDataFromExcel(@"XLS\Urzedy.xls");
 
-            foreach (DataRow row in dataSet.Rows)
+            foreach (DataRow row in tabela.Rows)
             {
                 var urzad = new UrzadSkarbowy();
                 // The DataRow indexer throws ArgumentException if the column name is absent, so
@@ -836,10 +826,10 @@ namespace FakturaData
             "HU", "IE", "IT", "LT", "LU", "LV", "MT", "NL", "PT", "RO", "SE", "SI", "SK"
         };
 
-        private static void UzuzpelnijKrajePrzeznaczenia(FakturaDBContext context)
+        private static void UzupelnijKrajePrzeznaczenia(FakturaDBContext context)
         {
-            var dataSet = DaneHelper.GetDataFromExcel(@"XLS\Kraje.xls");
-            foreach (DataRow row in dataSet.Rows)
+            var tabela = DaneHelper.GetDataFromExcel(@"XLS\Kraje.xls");
+            foreach (DataRow row in tabela.Rows)
             {
                 var kraj = new KrajPrzeznaczenia();
                 if (row["SYMBOL ISO 3166"] != null)
@@ -930,71 +920,71 @@ namespace FakturaData
                 context.SaveChanges();
         }
 
-        private static void UzuzpelnijWarunkiDostawy(FakturaDBContext context)
+        private static void UzupelnijWarunkiDostawy(FakturaDBContext context)
         {
-            var wddataSet = DaneHelper.GetDataFromExcel(@"XLS\WarunkiDostawy.xls");
-            foreach (DataRow row in wddataSet.Rows)
+            var tabela = DaneHelper.GetDataFromExcel(@"XLS\WarunkiDostawy.xls");
+            foreach (DataRow row in tabela.Rows)
             {
-                var wdrow = new WarunekDostawy();
+                var warunek = new WarunekDostawy();
                 // Column headers are matched literally, including the en dash in the second
                 // header.
                 if (row["Reguły Incoterms 2010"] != null)
                 {
-                    wdrow.Symbol = row["Reguły Incoterms 2010"].ToString();
+                    warunek.Symbol = row["Reguły Incoterms 2010"].ToString();
                 }
                 if (row["Incoterms – ICC/ECE"] != null)
                 {
-                    wdrow.Name = row["Incoterms – ICC/ECE"].ToString();
+                    warunek.Name = row["Incoterms – ICC/ECE"].ToString();
                 }
-                context.WarunkiDostawy.Add(wdrow);
+                context.WarunkiDostawy.Add(warunek);
             }
 
             context.SaveChanges();
         }
 
-        private static void UzuzpelnijRodzajeTransportu(FakturaDBContext context)
+        private static void UzupelnijRodzajeTransportu(FakturaDBContext context)
         {
-            var rodTransport = DaneHelper.GetDataFromExcel(@"XLS\RodzajeTransportu.xls");
-            foreach (DataRow row in rodTransport.Rows)
+            var tabela = DaneHelper.GetDataFromExcel(@"XLS\RodzajeTransportu.xls");
+            foreach (DataRow row in tabela.Rows)
             {
-                var rodTransportrow = new RodzajTransportu();
+                var rodzajTransportu = new RodzajTransportu();
                 if (row["KOD"] != null)
                 {
-                    rodTransportrow.KodTransportu = row["KOD"].ToString();
+                    rodzajTransportu.KodTransportu = row["KOD"].ToString();
                 }
                 if (row["NAME"] != null)
                 {
-                    rodTransportrow.Name = row["NAME"].ToString();
+                    rodzajTransportu.Name = row["NAME"].ToString();
                 }
-                context.RodzajeTransportu.Add(rodTransportrow);
+                context.RodzajeTransportu.Add(rodzajTransportu);
             }
 
             context.SaveChanges();
         }
 
-        private static void UzuzpelnijRodzajeTransakcji(FakturaDBContext context)
+        private static void UzupelnijRodzajeTransakcji(FakturaDBContext context)
         {
-            var rodTransakcji = DaneHelper.GetDataFromExcel(@"XLS\KodyTransakcji.xls");
-            foreach (DataRow row in rodTransakcji.Rows)
+            var tabela = DaneHelper.GetDataFromExcel(@"XLS\KodyTransakcji.xls");
+            foreach (DataRow row in tabela.Rows)
             {
-                var rodTransakcjirow = new RodzajTransakcji();
+                var rodzajTransakcji = new RodzajTransakcji();
                 if (row["Kod transakcji"] != null)
                 {
-                    rodTransakcjirow.KodTransakcji = row["Kod transakcji"].ToString();
+                    rodzajTransakcji.KodTransakcji = row["Kod transakcji"].ToString();
                 }
                 // The name is read from a column headed "B", so the spreadsheet must keep that
                 // header.
                 if (row["B"] != null)
                 {
-                    rodTransakcjirow.Name = row["B"].ToString();
+                    rodzajTransakcji.Name = row["B"].ToString();
                 }
-                context.RodzajeTransakcji.Add(rodTransakcjirow);
+                context.RodzajeTransakcji.Add(rodzajTransakcji);
             }
 
             context.SaveChanges();
         }
 
-        private static void UzupełnijTlumaczenia(FakturaDBContext context)
+        private static void UzupelnijTlumaczenia(FakturaDBContext context)
         {
             var tlumaczenia = DaneHelper.GetDataFromExcel(@"XLS\Tlumaczenia.xls");
             foreach (DataRow row in tlumaczenia.Rows)
@@ -1072,21 +1062,21 @@ namespace FakturaData
         /// Unlike the other sheets, this one is read by column position: column 0 is the city and
         /// column 1 the postal code.
         /// </summary>
-        private static void UzupełnijKodyPocztowe(FakturaDBContext context)
+        private static void UzupelnijKodyPocztowe(FakturaDBContext context)
         {
-            var dsKody = DaneHelper.GetDataFromExcel(@"XLS\Kody.xls");
-            foreach (DataRow row in dsKody.Rows)
+            var tabela = DaneHelper.GetDataFromExcel(@"XLS\Kody.xls");
+            foreach (DataRow row in tabela.Rows)
             {
-                var okRow = new KodPocztowy();
+                var kodPocztowy = new KodPocztowy();
                 if (row[1] != null)
                 {
-                    okRow.Kod = row[1].ToString();
+                    kodPocztowy.Kod = row[1].ToString();
                 }
                 if (row[0] != null)
                 {
-                    okRow.Miasto = row[0].ToString();
+                    kodPocztowy.Miasto = row[0].ToString();
                 }
-                context.KodyPocztowe.Add(okRow);
+                context.KodyPocztowe.Add(kodPocztowy);
             }
 
             context.SaveChanges();

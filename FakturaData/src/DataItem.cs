@@ -28,17 +28,17 @@ public class DataItem
         Waluty = new ObservableCollection<WalutaKursu>();
         ObservableCollection<DataItem> items = new ObservableCollection<DataItem>();
 
-        string nowyplik = "";
-        string xtable = "http://www.nbp.pl/kursy/xml/dir.txt";
+        string plikTabeli = "";
+        string adresIndeksu = "http://www.nbp.pl/kursy/xml/dir.txt";
 
         // Tables for past years are listed in a separate per-year index file.
         if (rok != DateTime.Now.Year.ToString())
         {
-            xtable = "http://www.nbp.pl/kursy/xml/dir" + rok + ".txt";
+            adresIndeksu = "http://www.nbp.pl/kursy/xml/dir" + rok + ".txt";
         }
 
         using (HttpClient httpClient = new HttpClient())
-        using (StringReader reader = new StringReader(httpClient.GetStringAsync(xtable).GetAwaiter().GetResult()))
+        using (StringReader reader = new StringReader(httpClient.GetStringAsync(adresIndeksu).GetAwaiter().GetResult()))
         {
             string line;
             string szukana = "a";
@@ -53,18 +53,18 @@ public class DataItem
                 // than 11 characters throws.
                 if (line.Substring(0, 1) == szukana && line.Substring(5, 2) == rok.Substring(2, 2) && line.Substring(7, 2) == miesiac && line.Substring(9, 2) == dzien)
                 {
-                    nowyplik = line;
+                    plikTabeli = line;
                     // Only the first matching table for the day is used.
                     break;
                 }
             }
 
-            if (nowyplik != "")
+            if (plikTabeli != "")
             {
                 XmlDocument doc = new XmlDocument();
                 // DTD processing is prohibited, so a document carrying a DTD fails to load instead
                 // of being expanded.
-                using (XmlReader xmlReader = XmlReader.Create("http://www.nbp.pl/kursy/xml/" + nowyplik + ".xml", new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }))
+                using (XmlReader xmlReader = XmlReader.Create("http://www.nbp.pl/kursy/xml/" + plikTabeli + ".xml", new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }))
                 {
                     doc.Load(xmlReader);
                 }

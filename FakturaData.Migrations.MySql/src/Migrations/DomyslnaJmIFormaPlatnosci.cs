@@ -8,12 +8,12 @@ namespace FakturaData.Migrations.MySql.Migrations
     /// <inheritdoc />
     [DbContext(typeof(FakturaDBContext))]
     [Migration("20260809035108_DomyslnaJmIFormaPlatnosci")]
-    public partial class DomyslnaJmIFormaPlatnosci : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class DomyslnaJmIFormaPlatnosci : Migration
     {
         /// <summary>
         /// Adds the same flag to both tables; Down must remove exactly these columns.
         /// </summary>
-        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        protected override void Up(MigrationBuilder migrationBuilder)
         {
             // Non-nullable with a false default so existing rows get the flag off when the column
             // is added; without the default, adding a NOT NULL column to a populated table would
@@ -36,7 +36,7 @@ namespace FakturaData.Migrations.MySql.Migrations
         /// <summary>
         /// Rolling back drops both columns, discarding any flags set since Up ran.
         /// </summary>
-        protected override void Down(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        protected override void Down(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.DropColumn(
                 name: "Domyslna",

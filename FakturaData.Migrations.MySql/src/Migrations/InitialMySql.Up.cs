@@ -6,7 +6,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace FakturaData.Migrations.MySql.Migrations
 {
     /// <inheritdoc />
-    public partial class InitialMySql : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class InitialMySql : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -5,7 +5,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace FakturaData.Migrations.MySql.Migrations
 {
-    [DbContext(typeof(FakturaData.FakturaDBContext))]
+    [DbContext(typeof(FakturaDBContext))]
     [Migration("20260805083959_OsobaFizycznaKotrahent")]
     public partial class OsobaFizycznaKotrahent : Migration
     {
